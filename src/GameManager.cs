@@ -776,9 +776,9 @@ public partial class GameManager : MonoBehaviour {
 	
 	//method called when the deal button is pressed
 	public void btnDeal(){
-		//if the number of deals is less than 3; deals is incremented by 1
+		//if the number of deals is less than 2 (a deal is left); deals is incremented by 1
 		//and the level is reloaded showing the text of the deals left and the number of deals is saved in prefs
-		if (Deals < 3) {
+		if (Deals < 2) {
 			Deals+=1;
 			PlayerPrefs.SetInt("Deals",Deals);
 			Application.LoadLevel (Application.loadedLevel);
