@@ -54,11 +54,7 @@ public static class Host
 		handlers.Clear();
 		GameManager manager = new GameObject("GameManager").AddComponent<GameManager>();
 		for (int i = 1; i <= 15; i++)
-		{
-			GameObject background = new GameObject("BG" + i);
-			background.SetActive(i == 1);
-			Bind(manager, "BG" + i, background);
-		}
+			Bind(manager, "BG" + i, new GameObject("BG" + i));
 		Label("txtTime", "Time: 0");
 		Label("txtScore", "Score: 0");
 		Label("txtDeals", "");
