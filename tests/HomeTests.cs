@@ -78,17 +78,7 @@ public class HomeTests : GameTest
 		string second = Run("click SettingsButton\nclick SoundOnButton\nquit\n", prefs);
 		Assert.Contains("SettingPanel\n  SoundOnButton\n  VolumeSlider value 1\n  BackgroundButton\n  BackButton\nAudioListener.volume: 1\n", second);
 		Assert.EndsWith("  SoundOffButton\n  VolumeSlider value 1\n  BackgroundButton\n  BackButton\nAudioListener.volume: 0\n", second);
-		Assert.Equal("On", PlayerPrefsIn(prefs, "Sound"));
-	}
-
-	static string PlayerPrefsIn(string file, string key)
-	{
-		foreach (string line in System.IO.File.ReadAllLines(file))
-		{
-			if (line.StartsWith(key + "="))
-				return line.Substring(key.Length + 1);
-		}
-		return null;
+		Assert.Equal("On", PlayerPrefs.GetString("Sound"));
 	}
 
 	[Fact]
