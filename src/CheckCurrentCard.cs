@@ -18,6 +18,9 @@ public class CheckCurrentCard : MonoBehaviour
     private GameObject CardLock1, CardLock2, CardLock3, CardLock4, CardLock5, CardLock6, CardLock7, CardLock8, CardLock9, CardLock10, CardLock11, CardLock12, CardLock13, CardLock14, CardLock15, CardLock16, CardLock17, CardLock18, CardLock19, CardLock20, CardLock21;
     private bool rotate;
     private bool rotateking;
+    // The pair that this card's coroutine removes, kept apart from the shared GameManager slots,
+    // which the next clicks overwrite while the pair is still flying.
+    private GameObject PairCard1, PairCard2;
     
     #region Cards Holders and Locks
     void Start()
@@ -79,10 +82,10 @@ public class CheckCurrentCard : MonoBehaviour
     {
         if (rotate)
         {
-            // This runs on whichever card started the pair coroutine, and it spins both selected
-            // cards through the shared GameManager references.
-            GameManager.Card1.transform.Rotate(0, 0, 20);
-            GameManager.Card2.transform.Rotate(0, 0, 20);
+            // This runs on whichever card started the pair coroutine, and it spins the pair that
+            // the coroutine took from the GameManager slots.
+            PairCard1.transform.Rotate(0, 0, 20);
+            PairCard2.transform.Rotate(0, 0, 20);
         }
 
         if (rotateking)
@@ -147,8 +150,8 @@ public class CheckCurrentCard : MonoBehaviour
     #region Method to Destroy current active cards
     void DestroyCards()
     {
-        // Clicking the same card twice fails this check. The card then stays grey and selected in
-        // Card1 and Card2 until a later pair replaces it.
+        // Clicking the same card twice fails this check and unselects the card (the else-if
+        // below), so it does not stay grey while the next click starts a new pair.
         if (GameManager.Card1 != null && GameManager.Card2 != null && GameManager.Card1 != GameManager.Card2)
         {
             string Card1FirstChar = GameManager.Card1.name[0].ToString();
@@ -178,44 +181,50 @@ public class CheckCurrentCard : MonoBehaviour
                 GameManager.Click = 1;
             }
         }
+        else if (GameManager.Card1 == GameManager.Card2)
+        {
+            GameManager.Card1.GetComponent<Image>().color = Color.white;
+            GameManager.Card1 = null;
+            GameManager.Card2 = null;
+        }
     }
     #endregion
     #region Coroutine to Rotate the cards before destroying them
     IEnumerator RotateCard()
     {
+        PairCard1 = GameManager.Card1;
+        PairCard2 = GameManager.Card2;
         rotate = true;
         // Each card gets a random sideways push between -100 and 99, since the int version of
         // Random.Range excludes the upper bound.
-        GameManager.Card1.GetComponent<Rigidbody2D>().AddForce(transform.right * Random.Range(-100, 100));
-        GameManager.Card2.GetComponent<Rigidbody2D>().AddForce(transform.right * Random.Range(-100, 100));
+        PairCard1.GetComponent<Rigidbody2D>().AddForce(transform.right * Random.Range(-100, 100));
+        PairCard2.GetComponent<Rigidbody2D>().AddForce(transform.right * Random.Range(-100, 100));
         // Negative gravity lifts the cards for 0.3 s, then gravity of 4 drops them for 0.8 s. The
         // whole animation lasts about 1.1 s before removal.
-        GameManager.Card1.GetComponent<Rigidbody2D>().gravityScale = -2;
-        GameManager.Card2.GetComponent<Rigidbody2D>().gravityScale = -2;
+        PairCard1.GetComponent<Rigidbody2D>().gravityScale = -2;
+        PairCard2.GetComponent<Rigidbody2D>().gravityScale = -2;
         yield return new WaitForSeconds(.3f);
-        GameManager.Card1.GetComponent<Rigidbody2D>().gravityScale = 4;
-        GameManager.Card2.GetComponent<Rigidbody2D>().gravityScale = 4;
+        PairCard1.GetComponent<Rigidbody2D>().gravityScale = 4;
+        PairCard2.GetComponent<Rigidbody2D>().gravityScale = 4;
         yield return new WaitForSeconds(.8f);
         // Index 4 of the parent name is 'H' for the "CardHolderN" slots, so only a holder slot is
         // hidden. The parent name must be at least five characters long.
-        if (GameManager.Card1.transform.parent.name[4] == 'H' && GameManager.Card2.transform.parent.name[4] == 'H')
+        if (PairCard1.transform.parent.name[4] == 'H' && PairCard2.transform.parent.name[4] == 'H')
         {
-            GameManager.Card1.transform.parent.gameObject.SetActive(false);
-            GameManager.Card2.transform.parent.gameObject.SetActive(false);
+            PairCard1.transform.parent.gameObject.SetActive(false);
+            PairCard2.transform.parent.gameObject.SetActive(false);
         }
-        else if(GameManager.Card1.transform.parent.name[4] == 'H' && GameManager.Card2.transform.parent.name[4] != 'H')
+        else if(PairCard1.transform.parent.name[4] == 'H' && PairCard2.transform.parent.name[4] != 'H')
         {
-            GameManager.Card1.transform.parent.gameObject.SetActive(false);
+            PairCard1.transform.parent.gameObject.SetActive(false);
         } 
-        else if(GameManager.Card1.transform.parent.name[4] != 'H' && GameManager.Card2.transform.parent.name[4] == 'H')
+        else if(PairCard1.transform.parent.name[4] != 'H' && PairCard2.transform.parent.name[4] == 'H')
         {
-            GameManager.Card2.transform.parent.gameObject.SetActive(false);
+            PairCard2.transform.parent.gameObject.SetActive(false);
         }
 
-        // Card1 and Card2 are read after the waits. A click during the 1.1 s can change them
-        // before this line runs.
-        Destroy(GameManager.Card1);
-        Destroy(GameManager.Card2);
+        Destroy(PairCard1);
+        Destroy(PairCard2);
         rotate = false;
         GameManager.flagTime = true;
         // Each removal is worth 5 points, and the running total is written to "TotalScore" right

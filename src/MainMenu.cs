@@ -17,6 +17,9 @@ public class MainMenu : MonoBehaviour
 		// GetFloat returns 0 when no volume has been saved yet, so a first launch starts silent
 		// until a branch below sets it.
 		AudioListener.volume = PlayerPrefs.GetFloat("Volume");
+		// The slider shows the saved volume, or keeps its own value when none has been saved, so
+		// that Update does not save over the volume with the slider's default.
+		VolumeSlider.GetComponent<Slider>().value = PlayerPrefs.GetFloat("Volume", VolumeSlider.GetComponent<Slider>().value);
 
 		// The stored word names the button being shown, not the sound state: "Off" means the
 		// sound-off button is hidden and sound plays at the saved volume.

@@ -15,6 +15,10 @@ public class HomeTests : GameTest
 		Assert.True(Obj("SoundOnButton").activeSelf);
 		Assert.False(Obj("SoundOffButton").activeSelf);
 		Assert.Equal(0.4f, AudioListener.volume);
+		// The slider starts at the saved volume, so opening the settings keeps it.
+		Click("SettingsButton");
+		Assert.Equal(0.4f, AudioListener.volume);
+		Assert.Equal(0.4f, PlayerPrefs.GetFloat("Volume"));
 
 		// Any other word, or none, starts muted.
 		PlayerPrefs.SetString("Sound", "On");

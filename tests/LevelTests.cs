@@ -111,6 +111,30 @@ public class LevelTests : GameTest
 		Assert.False(Obj("CardHolder16Lock").activeSelf);
 		Assert.Equal("Score: 5", TextOf("txtScore"));
 		Assert.Equal(5, PlayerPrefs.GetInt("TotalScore"));
+
+		// Clicks while a pair flies change neither the pair that goes nor the new selection; a
+		// card clicked twice is unselected.
+		Put("04C", "CardHolder24");
+		Put("09D", "CardHolder25");
+		Put("06C", "CardHolder26");
+		Put("13H", "CardHolder27");
+		Put("02C", "CardHolder28");
+		Put("11C", "TempDeck");
+		Click("04C");
+		Click("09D");
+		Click("06C");
+		Host.Wait(1.2f);
+		Assert.False(Exists("04C") || Exists("09D"));
+		Assert.True(Exists("06C") && Grey("06C"));
+		Click("06C");
+		Assert.False(Grey("06C"));
+		Click("02C");
+		Click("11C");
+		Click("13H");
+		Host.Wait(1.2f);
+		Assert.False(Exists("02C") || Exists("11C") || Exists("13H"));
+		Assert.Equal(20, GameManager.Score);
+		Assert.Empty(PlayerLoop.Log);
 	}
 
 	[Fact]

@@ -105,9 +105,9 @@ namespace UnityEngine
 			return int.TryParse(Get(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out int value) ? value : 0;
 		}
 
-		public static float GetFloat(string key)
+		public static float GetFloat(string key, float defaultValue = 0f)
 		{
-			return float.TryParse(Get(key), NumberStyles.Float, CultureInfo.InvariantCulture, out float value) ? value : 0f;
+			return float.TryParse(Get(key), NumberStyles.Float, CultureInfo.InvariantCulture, out float value) ? value : defaultValue;
 		}
 
 		public static string GetString(string key)
