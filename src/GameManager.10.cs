@@ -20,8 +20,8 @@ public partial class GameManager : MonoBehaviour
         string C1N1 = CardHolder22.transform.GetChild(0).name[0].ToString();
         string C1N2 = CardHolder22.transform.GetChild(0).name[1].ToString();
         string C1Number = C1N1 + C1N2;
-        // This is read once, before any wait. If the card in holder 22 changes during a flash,
-        // later checks still compare against this old value.
+        // This is read once, before any wait. Once holder 22's card is gone after a flash, the hint
+        // stops.
         int C1No = int.Parse(C1Number);
 
         // The childCount guard is what keeps GetChild(0) from throwing on an empty holder. It is
@@ -49,8 +49,10 @@ public partial class GameManager : MonoBehaviour
 
                 // This resets the color to white, not to whatever tint the card had before. A card
                 // that was tinted some other color ends up white after the hint.
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder27.transform.childCount > 0)
+                    CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -67,13 +69,16 @@ public partial class GameManager : MonoBehaviour
             // own first child.
             if (C1No + C2No == 13)
             {
+                if (CardHolder22.transform.childCount == 0) yield break;
                 CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder28.transform.childCount > 0)
+                    CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         // Holders 25, 24, 23 and 26 follow the same pattern. They only need a card present, with
@@ -87,13 +92,16 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder22.transform.childCount == 0) yield break;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder24.transform.childCount > 0)
@@ -105,13 +113,16 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder22.transform.childCount == 0) yield break;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder24.transform.childCount > 0)
+                    CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder23.transform.childCount > 0)
@@ -123,13 +134,16 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder22.transform.childCount == 0) yield break;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder23.transform.childCount > 0)
+                    CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder26.transform.childCount > 0)
@@ -141,13 +155,16 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder22.transform.childCount == 0) yield break;
                 CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder26.transform.childCount > 0)
+                    CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         // From here on, a holder is skipped while its lock object is active, so locked cards are
@@ -162,13 +179,16 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder22.transform.childCount == 0) yield break;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder21.transform.childCount > 0)
+                    CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         // As with holder 21, the lock object must be inactive before this card is compared.
@@ -181,13 +201,16 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder22.transform.childCount == 0) yield break;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder19.transform.childCount > 0 && !CardLock19.active)
@@ -199,13 +222,16 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder22.transform.childCount == 0) yield break;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder18.transform.childCount > 0 && !CardLock18.active)
@@ -217,13 +243,16 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder22.transform.childCount == 0) yield break;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder18.transform.childCount > 0)
+                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder17.transform.childCount > 0 && !CardLock17.active)
@@ -235,13 +264,16 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder22.transform.childCount == 0) yield break;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder17.transform.childCount > 0)
+                    CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder16.transform.childCount > 0 && !CardLock16.active)
@@ -253,13 +285,16 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder22.transform.childCount == 0) yield break;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder15.transform.childCount > 0 && !CardLock15.active)
@@ -271,13 +306,16 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder22.transform.childCount == 0) yield break;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder15.transform.childCount > 0)
+                    CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder14.transform.childCount > 0 && !CardLock14.active)
@@ -289,13 +327,16 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder22.transform.childCount == 0) yield break;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder13.transform.childCount > 0 && !CardLock13.active)
@@ -307,13 +348,16 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder22.transform.childCount == 0) yield break;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder12.transform.childCount > 0 && !CardLock12.active)
@@ -325,13 +369,16 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder22.transform.childCount == 0) yield break;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder11.transform.childCount > 0 && !CardLock11.active)
@@ -343,13 +390,16 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder22.transform.childCount == 0) yield break;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder10.transform.childCount > 0 && !CardLock10.active)
@@ -361,13 +411,16 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder22.transform.childCount == 0) yield break;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder10.transform.childCount > 0)
+                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder9.transform.childCount > 0 && !CardLock9.active)
@@ -379,13 +432,16 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder22.transform.childCount == 0) yield break;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder8.transform.childCount > 0 && !CardLock8.active)
@@ -397,13 +453,16 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder22.transform.childCount == 0) yield break;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder8.transform.childCount > 0)
+                    CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder7.transform.childCount > 0 && !CardLock7.active)
@@ -415,13 +474,16 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder22.transform.childCount == 0) yield break;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder7.transform.childCount > 0)
+                    CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder6.transform.childCount > 0 && !CardLock6.active)
@@ -433,13 +495,16 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder22.transform.childCount == 0) yield break;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder6.transform.childCount > 0)
+                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder5.transform.childCount > 0 && !CardLock5.active)
@@ -451,13 +516,16 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder22.transform.childCount == 0) yield break;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder5.transform.childCount > 0)
+                    CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder4.transform.childCount > 0 && !CardLock4.active)
@@ -469,13 +537,16 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder22.transform.childCount == 0) yield break;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder3.transform.childCount > 0 && !CardLock3.active)
@@ -487,13 +558,16 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder22.transform.childCount == 0) yield break;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder3.transform.childCount > 0)
+                    CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder2.transform.childCount > 0 && !CardLock2.active)
@@ -505,13 +579,16 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder22.transform.childCount == 0) yield break;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder2.transform.childCount > 0)
+                    CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         // Holder 1 is checked last. If it matches, its flash is the final half second of the hint.
@@ -524,13 +601,16 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder22.transform.childCount == 0) yield break;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder1.transform.childCount > 0)
+                    CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }

@@ -48,12 +48,13 @@ public partial class GameManager : MonoBehaviour
 				// WaitForSeconds runs on scaled time, so while Time.timeScale is 0 the coroutine
 				// does not resume and both cards stay gray.
 				yield return new WaitForSeconds(0.5f);
-				// The reset reads GetChild(0) again after the wait, so it whitens whichever card
-				// is on the holder at that moment. If a holder was emptied during the wait,
-				// GetChild throws and every later check is skipped. The color always returns to
-				// Color.white, not to any tint the card had before the hint.
-				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				// A card removed during the wait has left its holder and is skipped; a holder's
+				// card is never replaced, so the card found is the one greyed. The color always
+				// returns to Color.white, not to any tint the card had before the hint.
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder27.transform.childCount > 0)
+					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if(CardHolder28.transform.childCount > 0)
@@ -65,13 +66,16 @@ public partial class GameManager : MonoBehaviour
 
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder21.transform.childCount == 0) yield break;
 				CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				// Here holder 28 is grayed before holder 21; both change within the same frame, so
 				// the order within the pair makes no visible difference.
 				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder28.transform.childCount > 0)
+					CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if(CardHolder25.transform.childCount > 0)
@@ -83,11 +87,14 @@ public partial class GameManager : MonoBehaviour
 
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder21.transform.childCount == 0) yield break;
 				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder25.transform.childCount > 0)
+					CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if(CardHolder24.transform.childCount > 0)
@@ -99,11 +106,14 @@ public partial class GameManager : MonoBehaviour
 
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder21.transform.childCount == 0) yield break;
 				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder24.transform.childCount > 0)
+					CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if(CardHolder23.transform.childCount > 0)
@@ -115,11 +125,14 @@ public partial class GameManager : MonoBehaviour
 
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder21.transform.childCount == 0) yield break;
 				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder23.transform.childCount > 0)
+					CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if(CardHolder22.transform.childCount > 0)
@@ -131,11 +144,14 @@ public partial class GameManager : MonoBehaviour
 
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder21.transform.childCount == 0) yield break;
 				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder22.transform.childCount > 0)
+					CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		// This holder counts only while CardLock21 is inactive.
@@ -148,11 +164,14 @@ public partial class GameManager : MonoBehaviour
 
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder21.transform.childCount == 0) yield break;
 				CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder26.transform.childCount > 0)
+					CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		// From here down, holders 20 to 1 are considered only while the CardLock with the same
@@ -167,11 +186,14 @@ public partial class GameManager : MonoBehaviour
 
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder21.transform.childCount == 0) yield break;
 				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder20.transform.childCount > 0)
+					CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if(CardHolder19.transform.childCount > 0 && !CardLock19.activeSelf)
@@ -183,11 +205,14 @@ public partial class GameManager : MonoBehaviour
 
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder21.transform.childCount == 0) yield break;
 				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder19.transform.childCount > 0)
+					CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if(CardHolder18.transform.childCount > 0 && !CardLock18.activeSelf)
@@ -199,11 +224,14 @@ public partial class GameManager : MonoBehaviour
 
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder21.transform.childCount == 0) yield break;
 				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder18.transform.childCount > 0)
+					CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if(CardHolder17.transform.childCount > 0 && !CardLock17.activeSelf)
@@ -215,11 +243,14 @@ public partial class GameManager : MonoBehaviour
 
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder21.transform.childCount == 0) yield break;
 				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if(CardHolder16.transform.childCount > 0 && !CardLock16.activeSelf)
@@ -231,11 +262,14 @@ public partial class GameManager : MonoBehaviour
 
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder21.transform.childCount == 0) yield break;
 				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder16.transform.childCount > 0)
+					CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if(CardHolder15.transform.childCount > 0 && !CardLock15.activeSelf)
@@ -247,11 +281,14 @@ public partial class GameManager : MonoBehaviour
 
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder21.transform.childCount == 0) yield break;
 				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if(CardHolder14.transform.childCount > 0 && !CardLock14.activeSelf)
@@ -263,11 +300,14 @@ public partial class GameManager : MonoBehaviour
 
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder21.transform.childCount == 0) yield break;
 				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder14.transform.childCount > 0)
+					CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if(CardHolder13.transform.childCount > 0 && !CardLock13.activeSelf)
@@ -279,11 +319,14 @@ public partial class GameManager : MonoBehaviour
 
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder21.transform.childCount == 0) yield break;
 				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder13.transform.childCount > 0)
+					CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if(CardHolder12.transform.childCount > 0 && !CardLock12.activeSelf)
@@ -295,11 +338,14 @@ public partial class GameManager : MonoBehaviour
 
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder21.transform.childCount == 0) yield break;
 				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder12.transform.childCount > 0)
+					CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if(CardHolder11.transform.childCount > 0 && !CardLock11.activeSelf)
@@ -311,11 +357,14 @@ public partial class GameManager : MonoBehaviour
 
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder21.transform.childCount == 0) yield break;
 				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder11.transform.childCount > 0)
+					CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if(CardHolder10.transform.childCount > 0 && !CardLock10.activeSelf)
@@ -327,11 +376,14 @@ public partial class GameManager : MonoBehaviour
 
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder21.transform.childCount == 0) yield break;
 				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder10.transform.childCount > 0)
+					CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if(CardHolder9.transform.childCount > 0 && !CardLock9.activeSelf)
@@ -343,11 +395,14 @@ public partial class GameManager : MonoBehaviour
 
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder21.transform.childCount == 0) yield break;
 				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder9.transform.childCount > 0)
+					CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if(CardHolder8.transform.childCount > 0 && !CardLock8.activeSelf)
@@ -359,11 +414,14 @@ public partial class GameManager : MonoBehaviour
 
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder21.transform.childCount == 0) yield break;
 				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder8.transform.childCount > 0)
+					CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if(CardHolder7.transform.childCount > 0 && !CardLock7.activeSelf)
@@ -375,11 +433,14 @@ public partial class GameManager : MonoBehaviour
 
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder21.transform.childCount == 0) yield break;
 				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder7.transform.childCount > 0)
+					CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if(CardHolder6.transform.childCount > 0 && !CardLock6.activeSelf)
@@ -391,11 +452,14 @@ public partial class GameManager : MonoBehaviour
 
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder21.transform.childCount == 0) yield break;
 				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder6.transform.childCount > 0)
+					CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if(CardHolder5.transform.childCount > 0 && !CardLock5.activeSelf)
@@ -407,11 +471,14 @@ public partial class GameManager : MonoBehaviour
 
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder21.transform.childCount == 0) yield break;
 				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if(CardHolder4.transform.childCount > 0 && !CardLock4.activeSelf)
@@ -423,11 +490,14 @@ public partial class GameManager : MonoBehaviour
 
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder21.transform.childCount == 0) yield break;
 				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder4.transform.childCount > 0)
+					CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if(CardHolder3.transform.childCount > 0 && !CardLock3.activeSelf)
@@ -439,11 +509,14 @@ public partial class GameManager : MonoBehaviour
 
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder21.transform.childCount == 0) yield break;
 				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder3.transform.childCount > 0)
+					CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if(CardHolder2.transform.childCount > 0 && !CardLock2.activeSelf)
@@ -455,11 +528,14 @@ public partial class GameManager : MonoBehaviour
 
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder21.transform.childCount == 0) yield break;
 				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder2.transform.childCount > 0)
+					CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		// Last check. If nothing threw, every card flashed by this coroutine ends at Color.white
@@ -473,11 +549,14 @@ public partial class GameManager : MonoBehaviour
 
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder21.transform.childCount == 0) yield break;
 				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder1.transform.childCount > 0)
+					CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
     }

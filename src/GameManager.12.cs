@@ -46,18 +46,19 @@ public partial class GameManager : MonoBehaviour
                
 
                 CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
-                // The method stops here for half a second and lets the game keep running. Nothing
-                // during the wait stops the board from changing, and each holder's child is looked
-                // up again afterwards. The white reset therefore applies to whatever is child 0 at
-                // that moment.
+                // The method stops here for half a second and lets the game keep running. A card
+                // removed during the wait is skipped afterwards, and the hint stops once holder
+                // 20's card is gone.
                 yield return new WaitForSeconds(0.5f);
 
                 // The colour is reset to plain white, not to the colour the card had before. Any
                 // other tint on these Images is lost after a hint.
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                
 
-                CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder27.transform.childCount > 0)
+                    CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -73,14 +74,17 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder20.transform.childCount == 0) yield break;
                 CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder28.transform.childCount > 0)
+                    CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -93,14 +97,17 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder20.transform.childCount == 0) yield break;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -113,14 +120,17 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder20.transform.childCount == 0) yield break;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder24.transform.childCount > 0)
+                    CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -133,15 +143,18 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder20.transform.childCount == 0) yield break;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                
 
-                CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder23.transform.childCount > 0)
+                    CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -154,15 +167,18 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder20.transform.childCount == 0) yield break;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                
 
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -178,14 +194,17 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder20.transform.childCount == 0) yield break;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
-                CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder21.transform.childCount > 0)
+                    CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -200,6 +219,7 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder20.transform.childCount == 0) yield break;
                 // In this block the other card is greyed before CardHolder20. Because both changes
                 // happen in the same frame, this order makes no visible difference.
                 CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
@@ -207,10 +227,12 @@ public partial class GameManager : MonoBehaviour
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder26.transform.childCount > 0)
+                    CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                
 
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -225,14 +247,17 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder20.transform.childCount == 0) yield break;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -245,15 +270,18 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder20.transform.childCount == 0) yield break;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                
 
-                CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder18.transform.childCount > 0)
+                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -266,15 +294,18 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder20.transform.childCount == 0) yield break;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                
 
-                CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder17.transform.childCount > 0)
+                    CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -287,15 +318,18 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder20.transform.childCount == 0) yield break;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
 
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -308,16 +342,19 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder20.transform.childCount == 0) yield break;
 
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                
 
-                CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder15.transform.childCount > 0)
+                    CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -330,15 +367,18 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder20.transform.childCount == 0) yield break;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
               
 
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -351,15 +391,18 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder20.transform.childCount == 0) yield break;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
 
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -372,15 +415,18 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder20.transform.childCount == 0) yield break;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                
 
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -393,15 +439,18 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder20.transform.childCount == 0) yield break;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                
 
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -414,15 +463,18 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder20.transform.childCount == 0) yield break;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
 
-                CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder10.transform.childCount > 0)
+                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -435,15 +487,18 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder20.transform.childCount == 0) yield break;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
 
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -456,15 +511,18 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder20.transform.childCount == 0) yield break;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                
 
-                CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder8.transform.childCount > 0)
+                    CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -477,15 +535,18 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder20.transform.childCount == 0) yield break;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
 
-                CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder7.transform.childCount > 0)
+                    CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -498,15 +559,18 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder20.transform.childCount == 0) yield break;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                
 
-                CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder6.transform.childCount > 0)
+                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -519,15 +583,18 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder20.transform.childCount == 0) yield break;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                
 
-                CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder5.transform.childCount > 0)
+                    CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -540,15 +607,18 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder20.transform.childCount == 0) yield break;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
 
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -561,15 +631,18 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder20.transform.childCount == 0) yield break;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                
 
-                CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder3.transform.childCount > 0)
+                    CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -582,15 +655,18 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder20.transform.childCount == 0) yield break;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
 
-                CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder2.transform.childCount > 0)
+                    CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -605,15 +681,18 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder20.transform.childCount == 0) yield break;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
 
-                CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder1.transform.childCount > 0)
+                    CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
     }

@@ -26,8 +26,7 @@ public partial class GameManager : MonoBehaviour
         string C1N1 = CardHolder19.transform.GetChild(0).name[0].ToString();
         string C1N2 = CardHolder19.transform.GetChild(0).name[1].ToString();
         string C1Number = C1N1 + C1N2;
-        // This value is read once. Every later check compares against it, even after the waits,
-        // during which the card in holder 19 could change.
+        // This value is read once. Once the card in holder 19 is gone after a wait, the hint stops.
         int C1No = int.Parse(C1Number);
 
         // The childCount guard keeps GetChild(0) from throwing on an empty holder. Holders 27, 28
@@ -50,14 +49,15 @@ public partial class GameManager : MonoBehaviour
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 // WaitForSeconds counts scaled time. If Time.timeScale is 0 the coroutine stays
-                // here and both cards remain grey until time runs again. Other code runs during
-                // the wait. Both holders are read again afterwards, so a holder emptied in the
-                // meantime makes GetChild(0) throw.
+                // here and both cards remain grey until time runs again. Other code runs during the
+                // wait; a holder emptied in the meantime is skipped afterwards.
                 yield return new WaitForSeconds(.5f);
                 // Restoring sets plain white rather than the colour the image had before. Any
                 // earlier tint on either card is lost.
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder27.transform.childCount > 0)
+                    CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -71,13 +71,16 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder19.transform.childCount == 0) yield break;
                 // The two cards are greyed in the opposite order from the other blocks. Since both
                 // change in the same frame, this has no visible effect.
                 CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(.5f);
-                CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder28.transform.childCount > 0)
+                    CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -90,11 +93,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder19.transform.childCount == 0) yield break;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(.5f);
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -106,11 +112,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder19.transform.childCount == 0) yield break;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(.5f);
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder24.transform.childCount > 0)
+                    CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -122,11 +131,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder19.transform.childCount == 0) yield break;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(.5f);
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder23.transform.childCount > 0)
+                    CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -138,11 +150,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder19.transform.childCount == 0) yield break;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(.5f);
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -159,11 +174,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder19.transform.childCount == 0) yield break;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(.5f);
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder21.transform.childCount > 0)
+                    CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -177,11 +195,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder19.transform.childCount == 0) yield break;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(.5f);
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -193,11 +214,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder19.transform.childCount == 0) yield break;
                 CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(.5f);
-                CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder26.transform.childCount > 0)
+                    CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -213,13 +237,16 @@ public partial class GameManager : MonoBehaviour
             // The value compared is still the one read at the start.
             if (C1No + C2No == 13)
             {
+                if (CardHolder19.transform.childCount == 0) yield break;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 // The pause sits between greying and restoring both cards, so during it the pair
                 // stays grey while no other pair is shown.
                 yield return new WaitForSeconds(.5f);
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder18.transform.childCount > 0)
+                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -232,11 +259,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder19.transform.childCount == 0) yield break;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(.5f);
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder17.transform.childCount > 0)
+                    CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -249,11 +279,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder19.transform.childCount == 0) yield break;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(.5f);
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -266,11 +299,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder19.transform.childCount == 0) yield break;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(.5f);
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder15.transform.childCount > 0)
+                    CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -283,11 +319,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder19.transform.childCount == 0) yield break;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(.5f);
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -300,11 +339,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder19.transform.childCount == 0) yield break;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(.5f);
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -317,11 +359,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder19.transform.childCount == 0) yield break;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(.5f);
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -334,11 +379,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder19.transform.childCount == 0) yield break;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(.5f);
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -351,11 +399,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder19.transform.childCount == 0) yield break;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(.5f);
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder10.transform.childCount > 0)
+                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -368,11 +419,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder19.transform.childCount == 0) yield break;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(.5f);
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -385,11 +439,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder19.transform.childCount == 0) yield break;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(.5f);
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder8.transform.childCount > 0)
+                    CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -402,11 +459,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder19.transform.childCount == 0) yield break;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(.5f);
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder7.transform.childCount > 0)
+                    CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -419,11 +479,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder19.transform.childCount == 0) yield break;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(.5f);
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder6.transform.childCount > 0)
+                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -436,11 +499,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder19.transform.childCount == 0) yield break;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(.5f);
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder5.transform.childCount > 0)
+                    CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -453,11 +519,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder19.transform.childCount == 0) yield break;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(.5f);
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -470,11 +539,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder19.transform.childCount == 0) yield break;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(.5f);
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder3.transform.childCount > 0)
+                    CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -487,11 +559,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder19.transform.childCount == 0) yield break;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(.5f);
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder2.transform.childCount > 0)
+                    CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -505,13 +580,16 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder19.transform.childCount == 0) yield break;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 // If this is the only match, the whole hint lasts one 0.5-second wait. With
                 // matches in earlier blocks, this flash comes last.
                 yield return new WaitForSeconds(.5f);
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder1.transform.childCount > 0)
+                    CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
     }

@@ -40,10 +40,12 @@ public partial class GameManager : MonoBehaviour
 				// wait, Unity stops the coroutine and the two cards stay grey.
 				yield return new WaitForSeconds(0.5f);
 				// The color is reset to white, not to whatever it was before. Any earlier tint on
-				// either card is lost. GetChild(0) is fetched again after the wait, so the same
-				// cards must still be child 0 of their holders when the wait ends.
-				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				// either card is lost. A card removed during the wait has left its holder and is
+				// skipped.
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder27.transform.childCount > 0)
+					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		// Each block stands alone. A match here does not stop later holders from being checked, so
@@ -57,11 +59,14 @@ public partial class GameManager : MonoBehaviour
 			
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder17.transform.childCount == 0) yield break;
 				CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder28.transform.childCount > 0)
+					CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if (CardHolder25.transform.childCount > 0)
@@ -73,11 +78,14 @@ public partial class GameManager : MonoBehaviour
 			
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder17.transform.childCount == 0) yield break;
 				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder25.transform.childCount > 0)
+					CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if (CardHolder24.transform.childCount > 0)
@@ -89,11 +97,14 @@ public partial class GameManager : MonoBehaviour
 			
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder17.transform.childCount == 0) yield break;
 				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder24.transform.childCount > 0)
+					CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if (CardHolder23.transform.childCount > 0)
@@ -105,11 +116,14 @@ public partial class GameManager : MonoBehaviour
 			
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder17.transform.childCount == 0) yield break;
 				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder23.transform.childCount > 0)
+					CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if (CardHolder22.transform.childCount > 0)
@@ -121,11 +135,14 @@ public partial class GameManager : MonoBehaviour
 			
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder17.transform.childCount == 0) yield break;
 				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder22.transform.childCount > 0)
+					CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		// From here on a holder is skipped while its CardLock object is active. The card in that
@@ -139,11 +156,14 @@ public partial class GameManager : MonoBehaviour
 			
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder17.transform.childCount == 0) yield break;
 				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if (CardHolder20.transform.childCount > 0 && !CardLock20.active)
@@ -155,11 +175,14 @@ public partial class GameManager : MonoBehaviour
 			
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder17.transform.childCount == 0) yield break;
 				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder20.transform.childCount > 0)
+					CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if (CardHolder19.transform.childCount > 0 && !CardLock19.active)
@@ -171,11 +194,14 @@ public partial class GameManager : MonoBehaviour
 			
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder17.transform.childCount == 0) yield break;
 				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder19.transform.childCount > 0)
+					CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if (CardHolder18.transform.childCount > 0 && !CardLock18.active)
@@ -187,11 +213,14 @@ public partial class GameManager : MonoBehaviour
 			
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder17.transform.childCount == 0) yield break;
 				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder18.transform.childCount > 0)
+					CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		// The grey and white order of the two cards is swapped here compared with most blocks.
@@ -205,11 +234,14 @@ public partial class GameManager : MonoBehaviour
 			
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder17.transform.childCount == 0) yield break;
 				CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder26.transform.childCount > 0)
+					CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if (CardHolder16.transform.childCount > 0 && !CardLock16.active)
@@ -221,11 +253,14 @@ public partial class GameManager : MonoBehaviour
 			
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder17.transform.childCount == 0) yield break;
 				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder16.transform.childCount > 0)
+					CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if (CardHolder15.transform.childCount > 0 && !CardLock15.active)
@@ -237,11 +272,14 @@ public partial class GameManager : MonoBehaviour
 			
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder17.transform.childCount == 0) yield break;
 				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if (CardHolder14.transform.childCount > 0 && !CardLock14.active)
@@ -253,11 +291,14 @@ public partial class GameManager : MonoBehaviour
 			
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder17.transform.childCount == 0) yield break;
 				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder14.transform.childCount > 0)
+					CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if (CardHolder13.transform.childCount > 0 && !CardLock13.active)
@@ -269,11 +310,14 @@ public partial class GameManager : MonoBehaviour
 			
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder17.transform.childCount == 0) yield break;
 				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder13.transform.childCount > 0)
+					CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if (CardHolder12.transform.childCount > 0 && !CardLock12.active)
@@ -285,11 +329,14 @@ public partial class GameManager : MonoBehaviour
 			
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder17.transform.childCount == 0) yield break;
 				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder12.transform.childCount > 0)
+					CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if (CardHolder11.transform.childCount > 0 && !CardLock11.active)
@@ -301,11 +348,14 @@ public partial class GameManager : MonoBehaviour
 			
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder17.transform.childCount == 0) yield break;
 				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder11.transform.childCount > 0)
+					CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if (CardHolder10.transform.childCount > 0 && !CardLock10.active)
@@ -317,11 +367,14 @@ public partial class GameManager : MonoBehaviour
 			
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder17.transform.childCount == 0) yield break;
 				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder10.transform.childCount > 0)
+					CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if (CardHolder9.transform.childCount > 0 && !CardLock9.active)
@@ -333,11 +386,14 @@ public partial class GameManager : MonoBehaviour
 			
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder17.transform.childCount == 0) yield break;
 				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder9.transform.childCount > 0)
+					CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if (CardHolder8.transform.childCount > 0 && !CardLock8.active)
@@ -349,11 +405,14 @@ public partial class GameManager : MonoBehaviour
 			
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder17.transform.childCount == 0) yield break;
 				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder8.transform.childCount > 0)
+					CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if (CardHolder7.transform.childCount > 0 && !CardLock7.active)
@@ -365,11 +424,14 @@ public partial class GameManager : MonoBehaviour
 			
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder17.transform.childCount == 0) yield break;
 				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder7.transform.childCount > 0)
+					CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if (CardHolder6.transform.childCount > 0 && !CardLock6.active)
@@ -381,11 +443,14 @@ public partial class GameManager : MonoBehaviour
 			
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder17.transform.childCount == 0) yield break;
 				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder6.transform.childCount > 0)
+					CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if (CardHolder5.transform.childCount > 0 && !CardLock5.active)
@@ -397,11 +462,14 @@ public partial class GameManager : MonoBehaviour
 			
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder17.transform.childCount == 0) yield break;
 				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if (CardHolder4.transform.childCount > 0 && !CardLock4.active)
@@ -413,11 +481,14 @@ public partial class GameManager : MonoBehaviour
 			
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder17.transform.childCount == 0) yield break;
 				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder4.transform.childCount > 0)
+					CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if (CardHolder3.transform.childCount > 0 && !CardLock3.active)
@@ -429,11 +500,14 @@ public partial class GameManager : MonoBehaviour
 			
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder17.transform.childCount == 0) yield break;
 				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder3.transform.childCount > 0)
+					CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		if (CardHolder2.transform.childCount > 0 && !CardLock2.active)
@@ -445,11 +519,14 @@ public partial class GameManager : MonoBehaviour
 			
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder17.transform.childCount == 0) yield break;
 				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder2.transform.childCount > 0)
+					CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 		// CardHolder1 is checked last, so its pair, if any, always flashes after all the others.
@@ -462,11 +539,14 @@ public partial class GameManager : MonoBehaviour
 			
 			if (C1No + C2No == 13)
 			{
+				if (CardHolder17.transform.childCount == 0) yield break;
 				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 				yield return new WaitForSeconds(0.5f);
-				CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-				CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+				if (CardHolder1.transform.childCount > 0)
+					CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 			}
 		}
 	}

@@ -26,8 +26,8 @@ public partial class GameManager : MonoBehaviour
         string C1Number = C1N1 + C1N2;
         // int.Parse needs the two characters to form a number. A name starting with a digit
         // followed by a letter throws FormatException, which ends the coroutine. C1No is read only
-        // once here and reused for every pile below, even after the half-second waits. If the card
-        // on CardHolder16 changes during the hint, the sums still use this value.
+        // once here and reused for every pile below; once the card on CardHolder16 is gone after a
+        // wait, the hint stops.
         int C1No = int.Parse(C1Number);
 
         // Empty piles are skipped. The same two-character naming rule applies to the first child
@@ -48,16 +48,17 @@ public partial class GameManager : MonoBehaviour
                 // that is the first child at that moment is the one that gets coloured.
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
-                // While the coroutine waits, other code and input keep running. If a pile is
-                // emptied during this half second, the GetChild(0) calls after the wait throw, and
-                // the remaining piles are never checked. If the coroutine is stopped during the
-                // wait, both cards stay grey.
+                // While the coroutine waits, other code and input keep running. A pile emptied
+                // during this half second is skipped after the wait, and the hint stops once pile
+                // 16 is empty. If the coroutine is stopped during the wait, both cards stay grey.
                 yield return new WaitForSeconds(0.5f);
-                // Restoring sets plain white, not the colour the cards had before the flash. If
-                // cards moved during the wait, the white goes to whichever objects are now the
-                // first children.
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                // Restoring sets plain white, not the colour the cards had before the flash. A
+                // pile's card is never replaced, only removed, so the white goes to the card that
+                // was greyed if it is still there.
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder27.transform.childCount > 0)
+                    CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         // The two cards are tinted in the other order here. Both changes land in the same frame,
@@ -70,11 +71,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder16.transform.childCount == 0) yield break;
                 CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder28.transform.childCount > 0)
+                    CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder25.transform.childCount > 0)
@@ -85,11 +89,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder16.transform.childCount == 0) yield break;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder24.transform.childCount > 0)
@@ -100,11 +107,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder16.transform.childCount == 0) yield break;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder24.transform.childCount > 0)
+                    CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder23.transform.childCount > 0)
@@ -115,11 +125,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder16.transform.childCount == 0) yield break;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder23.transform.childCount > 0)
+                    CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder22.transform.childCount > 0)
@@ -130,11 +143,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder16.transform.childCount == 0) yield break;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         // From here on, a pile is considered only when its CardLock object is not active. A card
@@ -147,11 +163,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder16.transform.childCount == 0) yield break;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder21.transform.childCount > 0)
+                    CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder20.transform.childCount > 0 && CardLock20.active == false)
@@ -162,11 +181,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder16.transform.childCount == 0) yield break;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder19.transform.childCount > 0 && CardLock19.active == false)
@@ -177,11 +199,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder16.transform.childCount == 0) yield break;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder18.transform.childCount > 0 && CardLock18.active == false)
@@ -192,11 +217,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder16.transform.childCount == 0) yield break;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder18.transform.childCount > 0)
+                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder17.transform.childCount > 0 && CardLock17.active == false)
@@ -207,11 +235,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder16.transform.childCount == 0) yield break;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder17.transform.childCount > 0)
+                    CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder26.transform.childCount > 0 && CardLock16.active == false)
@@ -222,11 +253,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder16.transform.childCount == 0) yield break;
                 CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder26.transform.childCount > 0)
+                    CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder15.transform.childCount > 0 && CardLock15.active == false)
@@ -237,11 +271,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder16.transform.childCount == 0) yield break;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder15.transform.childCount > 0)
+                    CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder14.transform.childCount > 0 && CardLock14.active == false)
@@ -252,11 +289,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder16.transform.childCount == 0) yield break;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder13.transform.childCount > 0 && CardLock13.active == false)
@@ -267,11 +307,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder16.transform.childCount == 0) yield break;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder12.transform.childCount > 0 && CardLock12.active == false)
@@ -282,11 +325,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder16.transform.childCount == 0) yield break;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder11.transform.childCount > 0 && CardLock11.active == false)
@@ -297,11 +343,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder16.transform.childCount == 0) yield break;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder10.transform.childCount > 0 && CardLock10.active == false)
@@ -312,11 +361,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder16.transform.childCount == 0) yield break;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder10.transform.childCount > 0)
+                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder9.transform.childCount > 0 && CardLock9.active == false)
@@ -327,11 +379,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder16.transform.childCount == 0) yield break;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder8.transform.childCount > 0 && CardLock8.active == false)
@@ -342,11 +397,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder16.transform.childCount == 0) yield break;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder8.transform.childCount > 0)
+                    CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder7.transform.childCount > 0 && CardLock7.active == false)
@@ -357,11 +415,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder16.transform.childCount == 0) yield break;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder7.transform.childCount > 0)
+                    CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder6.transform.childCount > 0 && CardLock6.active == false)
@@ -372,11 +433,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder16.transform.childCount == 0) yield break;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder6.transform.childCount > 0)
+                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder5.transform.childCount > 0 && CardLock5.active == false)
@@ -387,11 +451,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder16.transform.childCount == 0) yield break;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder5.transform.childCount > 0)
+                    CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder4.transform.childCount > 0 && CardLock4.active == false)
@@ -402,11 +469,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder16.transform.childCount == 0) yield break;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder3.transform.childCount > 0 && CardLock3.active == false)
@@ -417,11 +487,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder16.transform.childCount == 0) yield break;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder3.transform.childCount > 0)
+                    CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder2.transform.childCount > 0 && CardLock2.active == false)
@@ -432,11 +505,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder16.transform.childCount == 0) yield break;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder2.transform.childCount > 0)
+                    CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         // Last pile in the order. After this block the coroutine ends, and unless it was stopped
@@ -449,11 +525,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder16.transform.childCount == 0) yield break;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder1.transform.childCount > 0)
+                    CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 

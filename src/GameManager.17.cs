@@ -21,8 +21,7 @@ public partial class GameManager : MonoBehaviour {
 		// sum of their character codes, not the two digits side by side. For example, '0' and '7'
 		// give "07", which parses as 7.
 		string C1Number = C1N1 + C1N2.ToString ();
-		// This value is read once. If the top card of holder 15 changes during a wait, the later
-		// checks still use the old value.
+		// This value is read once. Once holder 15's card is gone after a wait, the hint stops.
 		int C1No = int.Parse (C1Number);
 		//27
 		if (CardHolder27.transform.childCount > 0) {
@@ -42,13 +41,14 @@ public partial class GameManager : MonoBehaviour {
 					// The wait runs between greying and restoring, so the grey stays visible for
 					// half a second. The player can still act during the wait.
 					yield return new WaitForSeconds (0.5f);
-				// The top child is looked up again rather than kept from before the wait. Both
-				// holders must still hold a card when the wait ends. If another card has become
-				// the first child, that card is the one set back to white.
-				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				// A card removed during the wait has left its holder and is skipped; a holder's
+				// card is never replaced, so the one found is the one greyed.
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 				// Colours go back to plain white, not to whatever tint the cards had before. Any
 				// other colour set elsewhere is lost after a hint.
-				CardHolder27.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder27.transform.childCount > 0)
+					CardHolder27.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 			}
 		}
 		//28
@@ -62,13 +62,16 @@ public partial class GameManager : MonoBehaviour {
 			// Several holders can match the same card. Each one gets its own half-second flash,
 			// and holder 15 is greyed again every time.
 			if (C1No + C2No == 13) {
+				if (CardHolder15.transform.childCount == 0) yield break;
 				// Here the partner card is greyed before holder 15. Both tints are set in the same
 				// frame, so the order makes no visible difference.
 				CardHolder28.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder28.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder28.transform.childCount > 0)
+					CardHolder28.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 			}
 		}
 		//25
@@ -78,11 +81,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2.ToString ();
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder15.transform.childCount == 0) yield break;
 				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				CardHolder25.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-				CardHolder25.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder25.transform.childCount > 0)
+					CardHolder25.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 			}
 		}
 		//24
@@ -92,11 +98,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2.ToString ();
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder15.transform.childCount == 0) yield break;
 				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				CardHolder24.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-				CardHolder24.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder24.transform.childCount > 0)
+					CardHolder24.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 			}
 		}
 		//23
@@ -106,11 +115,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2.ToString ();
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder15.transform.childCount == 0) yield break;
 				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				CardHolder23.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-				CardHolder23.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder23.transform.childCount > 0)
+					CardHolder23.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 			}
 		}
 		//22
@@ -120,11 +132,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2.ToString ();
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder15.transform.childCount == 0) yield break;
 				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				CardHolder22.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-				CardHolder22.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder22.transform.childCount > 0)
+					CardHolder22.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 			}
 		}
 		//21
@@ -134,11 +149,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2.ToString ();
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder15.transform.childCount == 0) yield break;
 				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				CardHolder21.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-				CardHolder21.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 			}
 		}
 		//20
@@ -148,11 +166,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2.ToString ();
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder15.transform.childCount == 0) yield break;
 				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				CardHolder20.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-				CardHolder20.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder20.transform.childCount > 0)
+					CardHolder20.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 			}
 		}
 		//19
@@ -162,11 +183,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2.ToString ();
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder15.transform.childCount == 0) yield break;
 				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				CardHolder19.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-				CardHolder19.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder19.transform.childCount > 0)
+					CardHolder19.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 			}
 		}
 		//18
@@ -176,11 +200,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2.ToString ();
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder15.transform.childCount == 0) yield break;
 				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				CardHolder18.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-				CardHolder18.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder18.transform.childCount > 0)
+					CardHolder18.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 			}
 		}
 		//17
@@ -190,11 +217,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2.ToString ();
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+			if (CardHolder15.transform.childCount == 0) yield break;
 			CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 			CardHolder17.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 			yield return new WaitForSeconds (0.5f);
-			CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-			CardHolder17.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+			if (CardHolder15.transform.childCount > 0)
+				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+			if (CardHolder17.transform.childCount > 0)
+				CardHolder17.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 			}
 		}
 		//16
@@ -204,11 +234,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2.ToString ();
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder15.transform.childCount == 0) yield break;
 				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				CardHolder16.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-				CardHolder16.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder16.transform.childCount > 0)
+					CardHolder16.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 			}
 		}
 		//Card15 CardHolder26 - 15 CardLock15
@@ -220,11 +253,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2.ToString ();
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder15.transform.childCount == 0) yield break;
 				CardHolder26.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder26.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder26.transform.childCount > 0)
+					CardHolder26.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 			}
 		}
 		//Card15 CardHolder14 - 15 CardLock14
@@ -234,11 +270,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2.ToString ();
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder15.transform.childCount == 0) yield break;
 				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				CardHolder14.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-				CardHolder14.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder14.transform.childCount > 0)
+					CardHolder14.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 			}
 		}
 		//Card15 CardHolder13 - 15 CardLock13
@@ -248,11 +287,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2.ToString ();
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder15.transform.childCount == 0) yield break;
 				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				CardHolder13.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-				CardHolder13.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder13.transform.childCount > 0)
+					CardHolder13.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 			}
 		}
 		//Card15 CardHolder12 - 15 CardLock12
@@ -262,11 +304,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2.ToString ();
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder15.transform.childCount == 0) yield break;
 				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				CardHolder12.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-				CardHolder12.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder12.transform.childCount > 0)
+					CardHolder12.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 			}
 		}
 		//Card15 CardHolder11 - 15 CardLock11
@@ -276,11 +321,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2.ToString ();
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder15.transform.childCount == 0) yield break;
 				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				CardHolder11.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-				CardHolder11.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder11.transform.childCount > 0)
+					CardHolder11.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 			}
 		}
 		//Card15 CardHolder10 - 15 CardLock10
@@ -290,11 +338,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2.ToString ();
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder15.transform.childCount == 0) yield break;
 				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				CardHolder10.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-				CardHolder10.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder10.transform.childCount > 0)
+					CardHolder10.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 			}
 		}
 		//Card15 CardHolder9 - 15 CardLock9
@@ -304,11 +355,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2.ToString ();
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder15.transform.childCount == 0) yield break;
 				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				CardHolder9.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-				CardHolder9.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder9.transform.childCount > 0)
+					CardHolder9.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 			}
 		}
 		//Card15 CardHolder8-15 CardLock8
@@ -318,11 +372,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2.ToString ();
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder15.transform.childCount == 0) yield break;
 				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-				CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder8.transform.childCount > 0)
+					CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 			}
 		}
 		//Card15 CardHolder7 - 15 CardLock7
@@ -332,11 +389,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2.ToString ();
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder15.transform.childCount == 0) yield break;
 				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				CardHolder7.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-				CardHolder7.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder7.transform.childCount > 0)
+					CardHolder7.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 			}
 		}
 		//Card15 CardHolder6 - 15 CardLock6
@@ -346,11 +406,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2.ToString ();
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder15.transform.childCount == 0) yield break;
 				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				CardHolder6.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-				CardHolder6.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder6.transform.childCount > 0)
+					CardHolder6.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 			}
 		}
 		//Card15 CardHolder5 - 15 CardLock5
@@ -360,11 +423,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2.ToString ();
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder15.transform.childCount == 0) yield break;
 				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				CardHolder5.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-				CardHolder5.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 			}
 		}
 		//Card15 CardHolder4 - 15 CardLock4
@@ -374,11 +440,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2.ToString ();
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder15.transform.childCount == 0) yield break;
 				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				CardHolder4.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-				CardHolder4.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder4.transform.childCount > 0)
+					CardHolder4.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 			}
 		}
 		//Card15 CardHolder3 - 15 CardLock3
@@ -388,11 +457,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2.ToString ();
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder15.transform.childCount == 0) yield break;
 				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				CardHolder3.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-				CardHolder3.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder3.transform.childCount > 0)
+					CardHolder3.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 			}
 		}
 		//Card15 CardHolder2 - 15 CardLock2
@@ -402,11 +474,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2.ToString ();
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder15.transform.childCount == 0) yield break;
 				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				CardHolder2.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-				CardHolder2.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder2.transform.childCount > 0)
+					CardHolder2.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 			}
 		}
 		//Card15 CardHolder1 - 15 CardLock1
@@ -416,13 +491,16 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2.ToString ();
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder15.transform.childCount == 0) yield break;
 				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				CardHolder1.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
 				// After the last check the coroutine ends. Holder 15's card is left white whether
 				// or not any pair was found.
-				CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-				CardHolder1.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+				if (CardHolder1.transform.childCount > 0)
+					CardHolder1.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 			}
 		}
 	}

@@ -21,9 +21,8 @@ public partial class GameManager : MonoBehaviour {
         string C1N2 = CardHolder14.transform.GetChild(0).name[1].ToString();
         string C1Number = C1N1 + C1N2;
         // int.Parse throws a FormatException if either leading character is not a digit, and the
-        // hint then stops at that point. The value is read once, before any wait. If the deck card
-        // changes while the hint is running, the remaining holders are still compared against this
-        // old value.
+        // hint then stops at that point. The value is read once, before any wait; once holder 14's
+        // card is gone after a wait, the hint stops.
         int C1No = int.Parse(C1Number);
         // Holders 27, 28 and 25 to 22 need only a child to be checked. They have no CardLock
         // condition.
@@ -46,12 +45,13 @@ public partial class GameManager : MonoBehaviour {
                 // flash one after another instead of all at once. Each matching pair adds half a
                 // second before later holders are even read.
                 yield return new WaitForSeconds(0.5f);
-                // After the wait, GetChild(0) is looked up again rather than reused. If a holder's
-                // first child changes during the half second, white is set on whatever child is
-                // first at that moment. If the holder is empty by then, GetChild(0) throws and the
-                // hint ends. White replaces any tint the card had, not just the gray set above.
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                // After the wait, a holder whose card was removed meanwhile is skipped; the card
+                // still there is the one greyed. White replaces any tint the card had, not just the
+                // gray set above.
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder27.transform.childCount > 0)
+                    CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder28.transform.childCount>0){
@@ -61,13 +61,16 @@ public partial class GameManager : MonoBehaviour {
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {        
+                if (CardHolder14.transform.childCount == 0) yield break;
                 // Here the table card is grayed before the deck card. Both changes happen in the
                 // same frame, so the order makes no visible difference.
                 CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder28.transform.childCount > 0)
+                    CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder25.transform.childCount>0){
@@ -77,11 +80,14 @@ public partial class GameManager : MonoBehaviour {
 	        int C2No = int.Parse(C2Number);
 	        if (C1No + C2No == 13)
 	        {        
+	            if (CardHolder14.transform.childCount == 0) yield break;
 	            CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 	            CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 	            yield return new WaitForSeconds(0.5f);
-	            CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-	            CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+	            if (CardHolder14.transform.childCount > 0)
+	            	CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+	            if (CardHolder25.transform.childCount > 0)
+	            	CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 	        }
         }
         if (CardHolder24.transform.childCount>0){
@@ -91,11 +97,14 @@ public partial class GameManager : MonoBehaviour {
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {        
+                if (CardHolder14.transform.childCount == 0) yield break;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder24.transform.childCount > 0)
+                    CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder23.transform.childCount>0){
@@ -105,11 +114,14 @@ public partial class GameManager : MonoBehaviour {
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {        
+                if (CardHolder14.transform.childCount == 0) yield break;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder23.transform.childCount > 0)
+                    CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder22.transform.childCount>0){
@@ -119,11 +131,14 @@ public partial class GameManager : MonoBehaviour {
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {        
+                if (CardHolder14.transform.childCount == 0) yield break;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         // From here on, a holder is checked only when it has a child and its matching CardLock
@@ -137,11 +152,14 @@ public partial class GameManager : MonoBehaviour {
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {        
+                if (CardHolder14.transform.childCount == 0) yield break;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder21.transform.childCount > 0)
+                    CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder20.transform.childCount>0 && !CardLock20.active){
@@ -151,11 +169,14 @@ public partial class GameManager : MonoBehaviour {
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {        
+                if (CardHolder14.transform.childCount == 0) yield break;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder19.transform.childCount>0 && !CardLock19.active){
@@ -165,11 +186,14 @@ public partial class GameManager : MonoBehaviour {
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {        
+                if (CardHolder14.transform.childCount == 0) yield break;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder18.transform.childCount>0 && !CardLock18.active){
@@ -179,11 +203,14 @@ public partial class GameManager : MonoBehaviour {
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {        
+                if (CardHolder14.transform.childCount == 0) yield break;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder18.transform.childCount > 0)
+                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder17.transform.childCount>0 && !CardLock17.active){
@@ -193,11 +220,14 @@ public partial class GameManager : MonoBehaviour {
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {        
+                if (CardHolder14.transform.childCount == 0) yield break;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder17.transform.childCount > 0)
+                    CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder16.transform.childCount>0 && !CardLock16.active){
@@ -207,11 +237,14 @@ public partial class GameManager : MonoBehaviour {
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {        
+                if (CardHolder14.transform.childCount == 0) yield break;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder15.transform.childCount>0 && !CardLock15.active){
@@ -221,11 +254,14 @@ public partial class GameManager : MonoBehaviour {
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {        
+                if (CardHolder14.transform.childCount == 0) yield break;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder15.transform.childCount > 0)
+                    CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         // This holder is checked only while CardLock14 is not active, and that decides whether
@@ -237,13 +273,16 @@ public partial class GameManager : MonoBehaviour {
 	        int C2No = int.Parse(C2Number);
         	if (C1No + C2No == 13)
 	        {        
+	           	if (CardHolder14.transform.childCount == 0) yield break;
 	           	// As with holder 28, the table card is grayed first. The order does not matter
 	           	// within a single frame.
 	           	CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder26.transform.childCount > 0)
+                    CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 	        }
         }
         if (CardHolder13.transform.childCount>0 && !CardLock13.active){
@@ -253,11 +292,14 @@ public partial class GameManager : MonoBehaviour {
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {        
+                if (CardHolder14.transform.childCount == 0) yield break;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder12.transform.childCount>0 && !CardLock12.active){
@@ -267,11 +309,14 @@ public partial class GameManager : MonoBehaviour {
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {        
+                if (CardHolder14.transform.childCount == 0) yield break;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder11.transform.childCount>0 && !CardLock11.active){
@@ -281,11 +326,14 @@ public partial class GameManager : MonoBehaviour {
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {        
+                if (CardHolder14.transform.childCount == 0) yield break;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder10.transform.childCount>0 && !CardLock10.active){
@@ -295,11 +343,14 @@ public partial class GameManager : MonoBehaviour {
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {        
+                if (CardHolder14.transform.childCount == 0) yield break;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder10.transform.childCount > 0)
+                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder9.transform.childCount>0 && !CardLock9.active){
@@ -309,11 +360,14 @@ public partial class GameManager : MonoBehaviour {
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {        
+                if (CardHolder14.transform.childCount == 0) yield break;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder8.transform.childCount>0 && !CardLock8.active){
@@ -323,11 +377,14 @@ public partial class GameManager : MonoBehaviour {
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {        
+                if (CardHolder14.transform.childCount == 0) yield break;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder8.transform.childCount > 0)
+                    CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder7.transform.childCount>0 && !CardLock7.active){
@@ -337,11 +394,14 @@ public partial class GameManager : MonoBehaviour {
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {        
+                if (CardHolder14.transform.childCount == 0) yield break;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder7.transform.childCount > 0)
+                    CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder6.transform.childCount>0 && !CardLock6.active){
@@ -351,11 +411,14 @@ public partial class GameManager : MonoBehaviour {
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {        
+                if (CardHolder14.transform.childCount == 0) yield break;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder6.transform.childCount > 0)
+                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder5.transform.childCount>0 && !CardLock5.active){
@@ -365,11 +428,14 @@ public partial class GameManager : MonoBehaviour {
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {        
+                if (CardHolder14.transform.childCount == 0) yield break;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder5.transform.childCount > 0)
+                    CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder4.transform.childCount>0 && !CardLock4.active){
@@ -379,11 +445,14 @@ public partial class GameManager : MonoBehaviour {
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {        
+                if (CardHolder14.transform.childCount == 0) yield break;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder3.transform.childCount>0 && !CardLock3.active){
@@ -393,11 +462,14 @@ public partial class GameManager : MonoBehaviour {
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {        
+                if (CardHolder14.transform.childCount == 0) yield break;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder3.transform.childCount > 0)
+                    CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder2.transform.childCount>0 && !CardLock2.active){
@@ -407,11 +479,14 @@ public partial class GameManager : MonoBehaviour {
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {        
+                if (CardHolder14.transform.childCount == 0) yield break;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder2.transform.childCount > 0)
+                    CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         // CardHolder1 is the last holder checked. When the match here, if any, has been restored
@@ -423,11 +498,14 @@ public partial class GameManager : MonoBehaviour {
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {        
+                if (CardHolder14.transform.childCount == 0) yield break;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder1.transform.childCount > 0)
+                    CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
     }

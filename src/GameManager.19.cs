@@ -26,8 +26,8 @@ public partial class GameManager : MonoBehaviour
         // leading zero. A name shorter than two characters, or one whose first two characters are
         // not a number, makes the indexing or int.Parse throw and ends the coroutine.
         string Card13Digit = Card13Num1 + Card13Num2;
-        // Read once, before any wait. Every later comparison keeps this value, even if the card in
-        // CardHolder13 changes during one of the half-second pauses.
+        // Read once, before any wait. Once the card in CardHolder13 is gone after a pause, the hint
+        // stops.
         int Card13No = int.Parse(Card13Digit);
 
         // This holder, and holders 28, 25, 24, 23 and 22, count as soon as they hold a card.
@@ -56,12 +56,12 @@ public partial class GameManager : MonoBehaviour
                 // destroyed during the wait, the coroutine stops here and both cards are left
                 // grey.
                 yield return new WaitForSeconds(0.5f);
-                // GetChild(0) is looked up again after the pause, so the white goes to whichever
-                // card is first in each holder at that moment; a holder emptied during the pause
-                // makes this throw. White is Image's untinted colour, so the sprite shows as
-                // drawn.
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                // A holder emptied during the pause is skipped; otherwise its card is the one
+                // greyed. White is Image's untinted colour, so the sprite shows as drawn.
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder27.transform.childCount > 0)
+                    CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -74,11 +74,14 @@ public partial class GameManager : MonoBehaviour
 
             if (Card13No + Card28No == 13)
             {
+                if (CardHolder13.transform.childCount == 0) yield break;
                 CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder28.transform.childCount > 0)
+                    CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -92,11 +95,14 @@ public partial class GameManager : MonoBehaviour
 
             if (Card13No + Card25No == 13)
             {
+                if (CardHolder13.transform.childCount == 0) yield break;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -109,11 +115,14 @@ public partial class GameManager : MonoBehaviour
 
             if (Card13No + Card24No == 13)
             {
+                if (CardHolder13.transform.childCount == 0) yield break;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder24.transform.childCount > 0)
+                    CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -126,11 +135,14 @@ public partial class GameManager : MonoBehaviour
 
             if (Card13No + Card23No == 13)
             {
+                if (CardHolder13.transform.childCount == 0) yield break;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder23.transform.childCount > 0)
+                    CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -143,11 +155,14 @@ public partial class GameManager : MonoBehaviour
 
             if (Card13No + Card22No == 13)
             {
+                if (CardHolder13.transform.childCount == 0) yield break;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -162,11 +177,14 @@ public partial class GameManager : MonoBehaviour
 
             if (Card13No + Card21No == 13)
             {
+                if (CardHolder13.transform.childCount == 0) yield break;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder21.transform.childCount > 0)
+                    CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -180,11 +198,14 @@ public partial class GameManager : MonoBehaviour
 
             if (Card13No + Card20No == 13)
             {
+                if (CardHolder13.transform.childCount == 0) yield break;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -197,11 +218,14 @@ public partial class GameManager : MonoBehaviour
 
             if (Card13No + Card19No == 13)
             {
+                if (CardHolder13.transform.childCount == 0) yield break;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder18.transform.childCount > 0 && CardLock18.active == false)
@@ -213,11 +237,14 @@ public partial class GameManager : MonoBehaviour
 
             if (Card13No + Card18No == 13)
             {
+                if (CardHolder13.transform.childCount == 0) yield break;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder18.transform.childCount > 0)
+                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -232,11 +259,14 @@ public partial class GameManager : MonoBehaviour
 
             if (Card13No + Card17No == 13)
             {
+                if (CardHolder13.transform.childCount == 0) yield break;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder17.transform.childCount > 0)
+                    CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -250,11 +280,14 @@ public partial class GameManager : MonoBehaviour
 
             if (Card13No + Card16No == 13)
             {
+                if (CardHolder13.transform.childCount == 0) yield break;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -267,11 +300,14 @@ public partial class GameManager : MonoBehaviour
 
             if (Card13No + Card15No == 13)
             {
+                if (CardHolder13.transform.childCount == 0) yield break;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder15.transform.childCount > 0)
+                    CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -283,11 +319,14 @@ public partial class GameManager : MonoBehaviour
             int Card14No = int.Parse(Card14Digit);
             if (Card13No + Card14No == 13)
             {
+                if (CardHolder13.transform.childCount == 0) yield break;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -303,11 +342,14 @@ public partial class GameManager : MonoBehaviour
 
             if (Card13No + Card26No == 13)
             {
+                if (CardHolder13.transform.childCount == 0) yield break;
                 CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder26.transform.childCount > 0)
+                    CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder12.transform.childCount > 0 && CardLock12.active == false)//12 13
@@ -320,11 +362,14 @@ public partial class GameManager : MonoBehaviour
 
             if (Card13No + Card12No == 13)
             {
+                if (CardHolder13.transform.childCount == 0) yield break;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -338,11 +383,14 @@ public partial class GameManager : MonoBehaviour
 
             if (Card13No + Card11No == 13)
             {
+                if (CardHolder13.transform.childCount == 0) yield break;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -355,11 +403,14 @@ public partial class GameManager : MonoBehaviour
 
             if (Card13No + Card10No == 13)
             {
+                if (CardHolder13.transform.childCount == 0) yield break;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder10.transform.childCount > 0)
+                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -373,11 +424,14 @@ public partial class GameManager : MonoBehaviour
 
             if (Card13No + Card9No == 13)
             {
+                if (CardHolder13.transform.childCount == 0) yield break;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -390,11 +444,14 @@ public partial class GameManager : MonoBehaviour
 
             if (Card13No + Card8No == 13)
             {
+                if (CardHolder13.transform.childCount == 0) yield break;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder8.transform.childCount > 0)
+                    CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -407,11 +464,14 @@ public partial class GameManager : MonoBehaviour
 
             if (Card13No + Card7No == 13)
             {
+                if (CardHolder13.transform.childCount == 0) yield break;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder7.transform.childCount > 0)
+                    CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -424,11 +484,14 @@ public partial class GameManager : MonoBehaviour
 
             if (Card13No + Card6No == 13)
             {
+                if (CardHolder13.transform.childCount == 0) yield break;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder6.transform.childCount > 0)
+                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -441,11 +504,14 @@ public partial class GameManager : MonoBehaviour
 
             if (Card13No + Card5No == 13)
             {
+                if (CardHolder13.transform.childCount == 0) yield break;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder5.transform.childCount > 0)
+                    CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -458,11 +524,14 @@ public partial class GameManager : MonoBehaviour
 
             if (Card13No + Card4No == 13)
             {
+                if (CardHolder13.transform.childCount == 0) yield break;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -475,11 +544,14 @@ public partial class GameManager : MonoBehaviour
 
             if (Card13No + Card3No == 13)
             {
+                if (CardHolder13.transform.childCount == 0) yield break;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder3.transform.childCount > 0)
+                    CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -493,11 +565,14 @@ public partial class GameManager : MonoBehaviour
 
             if (Card13No + Card2No == 13)
             {
+                if (CardHolder13.transform.childCount == 0) yield break;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder2.transform.childCount > 0)
+                    CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -512,11 +587,14 @@ public partial class GameManager : MonoBehaviour
 
             if (Card13No + Card1No == 13)
             {
+                if (CardHolder13.transform.childCount == 0) yield break;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder1.transform.childCount > 0)
+                    CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
     }

@@ -34,6 +34,9 @@ public partial class GameManager : MonoBehaviour {
 			// C1No is read once and reused for every holder below, so the comparison uses the deck
 			// card as it was when the coroutine started even though it yields between matches.
 			int C1No = int.Parse (C1Number);
+			// The deck card is kept, so that it turns white after a wait wherever a draw has put
+			// it; the hint stops once it is no longer the top of the deck.
+			GameObject DeckCard = CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject;
 
 
 		// Holders 28 down to 22 are checked on childCount alone, with no CardLock test, so any
@@ -48,9 +51,8 @@ public partial class GameManager : MonoBehaviour {
 			// is never highlighted by this check.
 			if (C1No + C2No == 13) {
                     
-				// The deck card is looked up again by index rather than kept from the first read,
-				// so if the pile changed during an earlier wait this greys whatever card is on top
-				// now.
+				// The deck card is looked up again by index. After a wait the hint has stopped
+				// unless that card is still DeckCard, the card kept above.
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder28.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				// The wait sits between setting grey and restoring white, so for half a second
@@ -58,8 +60,10 @@ public partial class GameManager : MonoBehaviour {
 				yield return new WaitForSeconds (0.5f);
 				// Restoring sets Color.white rather than a saved colour, so any other tint these
 				// Images had before the hint is lost.
-				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.white;
-				CardHolder28.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white; 
+				if (DeckCard != null)
+					DeckCard.GetComponent<Image> ().color = Color.white;
+				if (CardHolder28.transform.childCount > 0)
+					CardHolder28.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white;
 			}
 		}
 
@@ -70,11 +74,14 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
+				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder27.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.white;
-				CardHolder27.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white; 
+				if (DeckCard != null)
+					DeckCard.GetComponent<Image> ().color = Color.white;
+				if (CardHolder27.transform.childCount > 0)
+					CardHolder27.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white;
 			}
 		}
 				
@@ -88,12 +95,15 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
+				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
                     
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder26.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.white;
-				CardHolder26.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white; 
+				if (DeckCard != null)
+					DeckCard.GetComponent<Image> ().color = Color.white;
+				if (CardHolder26.transform.childCount > 0)
+					CardHolder26.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white;
 			}
 		}
 				
@@ -105,12 +115,15 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
+				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
                     
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder25.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.white;
-				CardHolder25.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white; 
+				if (DeckCard != null)
+					DeckCard.GetComponent<Image> ().color = Color.white;
+				if (CardHolder25.transform.childCount > 0)
+					CardHolder25.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white;
 			}
 		}
 
@@ -121,12 +134,15 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
+				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
                     
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder24.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.white;
-				CardHolder24.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white; 
+				if (DeckCard != null)
+					DeckCard.GetComponent<Image> ().color = Color.white;
+				if (CardHolder24.transform.childCount > 0)
+					CardHolder24.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white;
 			}
 		}
 
@@ -137,11 +153,14 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
+				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder23.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.white;
-				CardHolder23.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white; 
+				if (DeckCard != null)
+					DeckCard.GetComponent<Image> ().color = Color.white;
+				if (CardHolder23.transform.childCount > 0)
+					CardHolder23.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white;
 			}
 		}
 
@@ -152,11 +171,14 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
+				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder22.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.white;
-				CardHolder22.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white; 
+				if (DeckCard != null)
+					DeckCard.GetComponent<Image> ().color = Color.white;
+				if (CardHolder22.transform.childCount > 0)
+					CardHolder22.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white;
 			}
 		}
 				
@@ -170,12 +192,15 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
+				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
                     
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder21.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.white;
-				CardHolder21.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white; 
+				if (DeckCard != null)
+					DeckCard.GetComponent<Image> ().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder20.transform.childCount > 0 && CardLock20.active == false) {
@@ -185,12 +210,15 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
+				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
                     
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder20.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.white;
-				CardHolder20.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white; 
+				if (DeckCard != null)
+					DeckCard.GetComponent<Image> ().color = Color.white;
+				if (CardHolder20.transform.childCount > 0)
+					CardHolder20.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white;
 			}
 		}
 
@@ -201,11 +229,14 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
+				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder19.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.white;
-				CardHolder19.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white; 
+				if (DeckCard != null)
+					DeckCard.GetComponent<Image> ().color = Color.white;
+				if (CardHolder19.transform.childCount > 0)
+					CardHolder19.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white;
 			}
 		}
 
@@ -216,11 +247,14 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
+				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder18.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.white;
-				CardHolder18.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white; 
+				if (DeckCard != null)
+					DeckCard.GetComponent<Image> ().color = Color.white;
+				if (CardHolder18.transform.childCount > 0)
+					CardHolder18.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white;
 			}
 		}
 
@@ -231,12 +265,15 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
+				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
                     
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder17.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.white;
-				CardHolder17.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white; 
+				if (DeckCard != null)
+					DeckCard.GetComponent<Image> ().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder16.transform.childCount > 0 && CardLock16.active == false) {
@@ -249,11 +286,14 @@ public partial class GameManager : MonoBehaviour {
 			// The sum check and the highlight steps are the same as in every other holder block;
 			// only the holder and its lock differ.
 			if (C1No + C2No == 13) {
+				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder16.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.white;
-				CardHolder16.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white; 
+				if (DeckCard != null)
+					DeckCard.GetComponent<Image> ().color = Color.white;
+				if (CardHolder16.transform.childCount > 0)
+					CardHolder16.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white;
 			}
 		}
 
@@ -264,11 +304,14 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
+				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder15.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.white;
-				CardHolder15.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white; 
+				if (DeckCard != null)
+					DeckCard.GetComponent<Image> ().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white;
 			}
 		}
 
@@ -279,11 +322,14 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
+				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder14.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.white;
-				CardHolder14.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white; 
+				if (DeckCard != null)
+					DeckCard.GetComponent<Image> ().color = Color.white;
+				if (CardHolder14.transform.childCount > 0)
+					CardHolder14.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white;
 			}
 		}
 				
@@ -294,11 +340,14 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
+				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder13.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.white;
-				CardHolder13.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white; 
+				if (DeckCard != null)
+					DeckCard.GetComponent<Image> ().color = Color.white;
+				if (CardHolder13.transform.childCount > 0)
+					CardHolder13.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder12.transform.childCount > 0 && CardLock12.active == false) {
@@ -308,11 +357,14 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
+				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder12.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.white;
-				CardHolder12.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white; 
+				if (DeckCard != null)
+					DeckCard.GetComponent<Image> ().color = Color.white;
+				if (CardHolder12.transform.childCount > 0)
+					CardHolder12.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder11.transform.childCount > 0 && CardLock11.active == false) {
@@ -322,11 +374,14 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
+				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder11.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.white;
-				CardHolder11.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white; 
+				if (DeckCard != null)
+					DeckCard.GetComponent<Image> ().color = Color.white;
+				if (CardHolder11.transform.childCount > 0)
+					CardHolder11.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder10.transform.childCount > 0 && CardLock10.active == false) {
@@ -336,12 +391,15 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
+				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
                 
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder10.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.white;
-				CardHolder10.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white; 
+				if (DeckCard != null)
+					DeckCard.GetComponent<Image> ().color = Color.white;
+				if (CardHolder10.transform.childCount > 0)
+					CardHolder10.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder9.transform.childCount > 0 && CardLock9.active == false) {
@@ -351,11 +409,14 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
+				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder9.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.white;
-				CardHolder9.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white; 
+				if (DeckCard != null)
+					DeckCard.GetComponent<Image> ().color = Color.white;
+				if (CardHolder9.transform.childCount > 0)
+					CardHolder9.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white;
 			}
 		}
 
@@ -366,11 +427,14 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
+				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder8.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.white;
-				CardHolder8.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white; 
+				if (DeckCard != null)
+					DeckCard.GetComponent<Image> ().color = Color.white;
+				if (CardHolder8.transform.childCount > 0)
+					CardHolder8.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder7.transform.childCount > 0 && CardLock7.active == false) {
@@ -380,11 +444,14 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
+				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder7.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.white;
-				CardHolder7.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white; 
+				if (DeckCard != null)
+					DeckCard.GetComponent<Image> ().color = Color.white;
+				if (CardHolder7.transform.childCount > 0)
+					CardHolder7.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder6.transform.childCount > 0 && CardLock6.active == false) {
@@ -394,11 +461,14 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
+				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder6.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.white;
-				CardHolder6.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white; 
+				if (DeckCard != null)
+					DeckCard.GetComponent<Image> ().color = Color.white;
+				if (CardHolder6.transform.childCount > 0)
+					CardHolder6.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder5.transform.childCount > 0 && CardLock5.active == false) {
@@ -408,11 +478,14 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
+				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder5.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.white;
-				CardHolder5.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white; 
+				if (DeckCard != null)
+					DeckCard.GetComponent<Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white;
 			}
 		}
 
@@ -423,11 +496,14 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
+				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder4.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.white;
-				CardHolder4.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white; 
+				if (DeckCard != null)
+					DeckCard.GetComponent<Image> ().color = Color.white;
+				if (CardHolder4.transform.childCount > 0)
+					CardHolder4.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white;
 			}
 		}
 
@@ -438,11 +514,14 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
+				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder3.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.white;
-				CardHolder3.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white; 
+				if (DeckCard != null)
+					DeckCard.GetComponent<Image> ().color = Color.white;
+				if (CardHolder3.transform.childCount > 0)
+					CardHolder3.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder2.transform.childCount > 0 && CardLock2.active == false) {
@@ -452,11 +531,14 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
+				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder2.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.white;
-				CardHolder2.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white; 
+				if (DeckCard != null)
+					DeckCard.GetComponent<Image> ().color = Color.white;
+				if (CardHolder2.transform.childCount > 0)
+					CardHolder2.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white;
 			}
 		}
 
@@ -469,11 +551,14 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
+				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder1.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.white;
-				CardHolder1.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white; 
+				if (DeckCard != null)
+					DeckCard.GetComponent<Image> ().color = Color.white;
+				if (CardHolder1.transform.childCount > 0)
+					CardHolder1.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.white;
 			}
 		}
 

@@ -30,11 +30,9 @@ public partial class GameManager : MonoBehaviour
         // ignored.
         string C1Number = C1N1 + C1N2;
 
-        // int.Parse throws a FormatException if the two characters don't form an integer. A
-        // leading zero is accepted, so a name starting "05" gives 5 and one starting "10" gives
-        // 10. This value is read once, so if CardHolder12's card changes during a wait, later
-        // comparisons still use the old number while the colour calls below fetch whatever child
-        // is there now.
+        // int.Parse throws a FormatException if the two characters don't form an integer. A leading
+        // zero is accepted, so a name starting "05" gives 5 and one starting "10" gives 10. This
+        // value is read once; once CardHolder12's card is gone after a wait, the hint stops.
         int C1No = (int.Parse(C1Number));
 
         // The childCount test guards GetChild(0), which throws on a holder with no children.
@@ -74,9 +72,11 @@ public partial class GameManager : MonoBehaviour
 
                 // The colour goes back to plain white, not to whatever tint the Image had before
                 // the hint.
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder27.transform.childCount > 0)
+                    CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -97,6 +97,7 @@ public partial class GameManager : MonoBehaviour
             if (C1No + C2No == 13)
 
             {
+                if (CardHolder12.transform.childCount == 0) yield break;
 
                 // Here the partner is coloured before CardHolder12, unlike most blocks. Both
                 // changes happen in the same frame, so the order has no visible effect.
@@ -106,9 +107,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder28.transform.childCount > 0)
+                    CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -129,6 +132,7 @@ public partial class GameManager : MonoBehaviour
             if (C1No + C2No == 13)
 
             {
+                if (CardHolder12.transform.childCount == 0) yield break;
 
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
@@ -136,9 +140,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -159,6 +165,7 @@ public partial class GameManager : MonoBehaviour
             if (C1No + C2No == 13)
 
             {
+                if (CardHolder12.transform.childCount == 0) yield break;
 
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
@@ -166,9 +173,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder24.transform.childCount > 0)
+                    CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -189,6 +198,7 @@ public partial class GameManager : MonoBehaviour
             if (C1No + C2No == 13)
 
             {
+                if (CardHolder12.transform.childCount == 0) yield break;
 
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
@@ -196,9 +206,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder23.transform.childCount > 0)
+                    CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -219,6 +231,7 @@ public partial class GameManager : MonoBehaviour
             if (C1No + C2No == 13)
 
             {
+                if (CardHolder12.transform.childCount == 0) yield break;
 
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
@@ -226,9 +239,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -251,6 +266,7 @@ public partial class GameManager : MonoBehaviour
             if (C1No + C2No == 13)
 
             {
+                if (CardHolder12.transform.childCount == 0) yield break;
 
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
@@ -258,9 +274,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder21.transform.childCount > 0)
+                    CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -281,6 +299,7 @@ public partial class GameManager : MonoBehaviour
             if (C1No + C2No == 13)
 
             {
+                if (CardHolder12.transform.childCount == 0) yield break;
 
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
@@ -288,9 +307,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -311,6 +332,7 @@ public partial class GameManager : MonoBehaviour
             if (C1No + C2No == 13)
 
             {
+                if (CardHolder12.transform.childCount == 0) yield break;
 
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
@@ -318,9 +340,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -341,6 +365,7 @@ public partial class GameManager : MonoBehaviour
             if (C1No + C2No == 13)
 
             {
+                if (CardHolder12.transform.childCount == 0) yield break;
 
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
@@ -348,9 +373,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder18.transform.childCount > 0)
+                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -371,6 +398,7 @@ public partial class GameManager : MonoBehaviour
             if (C1No + C2No == 13)
 
             {
+                if (CardHolder12.transform.childCount == 0) yield break;
 
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
@@ -378,9 +406,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder17.transform.childCount > 0)
+                    CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -401,6 +431,7 @@ public partial class GameManager : MonoBehaviour
             if (C1No + C2No == 13)
 
             {
+                if (CardHolder12.transform.childCount == 0) yield break;
 
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
@@ -408,9 +439,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -431,6 +464,7 @@ public partial class GameManager : MonoBehaviour
             if (C1No + C2No == 13)
 
             {
+                if (CardHolder12.transform.childCount == 0) yield break;
 
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
@@ -438,9 +472,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder15.transform.childCount > 0)
+                    CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -461,6 +497,7 @@ public partial class GameManager : MonoBehaviour
             if (C1No + C2No == 13)
 
             {
+                if (CardHolder12.transform.childCount == 0) yield break;
 
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
@@ -468,9 +505,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -491,6 +530,7 @@ public partial class GameManager : MonoBehaviour
             if (C1No + C2No == 13)
 
             {
+                if (CardHolder12.transform.childCount == 0) yield break;
 
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
@@ -498,9 +538,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -522,6 +564,7 @@ public partial class GameManager : MonoBehaviour
             if (C1No + C2No == 13)
 
             {
+                if (CardHolder12.transform.childCount == 0) yield break;
 
                 CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
@@ -529,9 +572,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder26.transform.childCount > 0)
+                    CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -553,6 +598,7 @@ public partial class GameManager : MonoBehaviour
             if (C1No + C2No == 13)
 
             {
+                if (CardHolder12.transform.childCount == 0) yield break;
 
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
@@ -560,9 +606,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -583,6 +631,7 @@ public partial class GameManager : MonoBehaviour
             if (C1No + C2No == 13)
 
             {
+                if (CardHolder12.transform.childCount == 0) yield break;
 
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
@@ -590,9 +639,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder10.transform.childCount > 0)
+                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -613,6 +664,7 @@ public partial class GameManager : MonoBehaviour
             if (C1No + C2No == 13)
 
             {
+                if (CardHolder12.transform.childCount == 0) yield break;
 
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
@@ -620,9 +672,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -643,6 +697,7 @@ public partial class GameManager : MonoBehaviour
             if (C1No + C2No == 13)
 
             {
+                if (CardHolder12.transform.childCount == 0) yield break;
 
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
@@ -650,9 +705,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder8.transform.childCount > 0)
+                    CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -673,6 +730,7 @@ public partial class GameManager : MonoBehaviour
             if (C1No + C2No == 13)
 
             {
+                if (CardHolder12.transform.childCount == 0) yield break;
 
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
@@ -680,9 +738,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder7.transform.childCount > 0)
+                    CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -703,6 +763,7 @@ public partial class GameManager : MonoBehaviour
             if (C1No + C2No == 13)
 
             {
+                if (CardHolder12.transform.childCount == 0) yield break;
 
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
@@ -710,9 +771,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder6.transform.childCount > 0)
+                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -733,6 +796,7 @@ public partial class GameManager : MonoBehaviour
             if (C1No + C2No == 13)
 
             {
+                if (CardHolder12.transform.childCount == 0) yield break;
 
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
@@ -740,9 +804,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder5.transform.childCount > 0)
+                    CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -763,6 +829,7 @@ public partial class GameManager : MonoBehaviour
             if (C1No + C2No == 13)
 
             {
+                if (CardHolder12.transform.childCount == 0) yield break;
 
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
@@ -770,9 +837,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -793,6 +862,7 @@ public partial class GameManager : MonoBehaviour
             if (C1No + C2No == 13)
 
             {
+                if (CardHolder12.transform.childCount == 0) yield break;
 
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
@@ -800,9 +870,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder3.transform.childCount > 0)
+                    CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -823,6 +895,7 @@ public partial class GameManager : MonoBehaviour
             if (C1No + C2No == 13)
 
             {
+                if (CardHolder12.transform.childCount == 0) yield break;
 
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
@@ -830,9 +903,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder2.transform.childCount > 0)
+                    CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -855,6 +930,7 @@ public partial class GameManager : MonoBehaviour
             if (C1No + C2No == 13)
 
             {
+                if (CardHolder12.transform.childCount == 0) yield break;
 
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
@@ -862,9 +938,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
-                CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder1.transform.childCount > 0)
+                    CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 

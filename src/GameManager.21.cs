@@ -15,10 +15,9 @@ public partial class GameManager : MonoBehaviour
         string C1N1 = CardHolder11.transform.GetChild(0).name[0].ToString();//點數做成字串
         string C1N2 = CardHolder11.transform.GetChild(0).name[1].ToString();
         string C1Number = C1N1 + C1N2;//連接點數兩位數字
-        // C1No is read only once, here. Every check below compares against this value, even after
-        // the half-second waits, so if the pile changes during a flash, the later checks still use
-        // the card that was on top when the hint started. For example, the name "07..." gives C1No
-        // = 7, and only piles whose top card parses as 6 count as matches.
+        // C1No is read only once, here, and the hint stops once pile 11's card is gone after a
+        // flash. For example, the name "07..." gives C1No = 7, and only piles whose top card parses
+        // as 6 count as matches.
         int C1No = int.Parse(C1Number);//將C1卡片數字拿出來下一步運算
 
         // Empty piles are skipped, so GetChild(0) below is only reached when a top card exists.
@@ -46,11 +45,12 @@ public partial class GameManager : MonoBehaviour
                 // cards are never set back to white.
                 yield return new WaitForSeconds(0.5f); //暫停0.5秒
                 // The colour is reset to plain white, not to whatever colour the card had before
-                // the hint. Any tint applied elsewhere to these images is lost after a flash.
-                // GetChild(0) is looked up again after the wait, so the card that turns white is
-                // whichever card is first in the pile at that moment.
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;//回復白
-                CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                // the hint. Any tint applied elsewhere to these images is lost after a flash. A
+                // pile emptied during the wait is skipped; otherwise its card is the one greyed.
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;//回復白
+                if (CardHolder27.transform.childCount > 0)
+                    CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -67,14 +67,17 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder11.transform.childCount == 0) yield break;
                 // The grey is set on CardHolder28 before CardHolder11, which is the reverse of the
                 // other blocks. Both changes happen in the same frame, so the order does not
                 // affect what is seen.
                 CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.gray; //垂直方向的卡片顏色變灰色
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f); //暫停0.5秒
-                CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white; //回復白
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder28.transform.childCount > 0)
+                    CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white; //回復白
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -87,11 +90,14 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder11.transform.childCount == 0) yield break;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f); //暫停0.5秒
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -104,11 +110,14 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder11.transform.childCount == 0) yield break;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f); //暫停0.5秒
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder24.transform.childCount > 0)
+                    CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -121,11 +130,14 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder11.transform.childCount == 0) yield break;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f); //暫停0.5秒
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder23.transform.childCount > 0)
+                    CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -138,11 +150,14 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder11.transform.childCount == 0) yield break;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f); //暫停0.5秒
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -161,14 +176,17 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder11.transform.childCount == 0) yield break;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 // Each match adds its own half-second pause. The next pile is only examined after
                 // this pair has turned white again, so at most one pair is grey at any time during
                 // this coroutine.
                 yield return new WaitForSeconds(0.5f); //暫停0.5秒
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder21.transform.childCount > 0)
+                    CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -181,11 +199,14 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder11.transform.childCount == 0) yield break;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f); //暫停0.5秒
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -198,11 +219,14 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder11.transform.childCount == 0) yield break;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f); //暫停0.5秒
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -215,11 +239,14 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder11.transform.childCount == 0) yield break;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f); //暫停0.5秒
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder18.transform.childCount > 0)
+                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -232,11 +259,14 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder11.transform.childCount == 0) yield break;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f); //暫停0.5秒
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder17.transform.childCount > 0)
+                    CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -249,11 +279,14 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder11.transform.childCount == 0) yield break;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f); //暫停0.5秒
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -266,11 +299,14 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder11.transform.childCount == 0) yield break;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f); //暫停0.5秒
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder15.transform.childCount > 0)
+                    CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -283,11 +319,14 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder11.transform.childCount == 0) yield break;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f); //暫停0.5秒
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -300,11 +339,14 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder11.transform.childCount == 0) yield break;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f); //暫停0.5秒
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -317,11 +359,14 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder11.transform.childCount == 0) yield break;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f); //暫停0.5秒
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -337,13 +382,16 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder11.transform.childCount == 0) yield break;
                 // As with pile 28, the order of these two colour changes is not visible to the
                 // player because they happen in the same frame.
                 CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f); //暫停0.5秒
-                CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder26.transform.childCount > 0)
+                    CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -359,11 +407,14 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder11.transform.childCount == 0) yield break;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f); //暫停0.5秒
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder10.transform.childCount > 0)
+                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -376,11 +427,14 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder11.transform.childCount == 0) yield break;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f); //暫停0.5秒
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -393,11 +447,14 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder11.transform.childCount == 0) yield break;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f); //暫停0.5秒
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder8.transform.childCount > 0)
+                    CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -410,11 +467,14 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder11.transform.childCount == 0) yield break;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f); //暫停0.5秒
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder7.transform.childCount > 0)
+                    CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -427,11 +487,14 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder11.transform.childCount == 0) yield break;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f); //暫停0.5秒
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder6.transform.childCount > 0)
+                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -444,11 +507,14 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder11.transform.childCount == 0) yield break;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f); //暫停0.5秒
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder5.transform.childCount > 0)
+                    CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -461,11 +527,14 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder11.transform.childCount == 0) yield break;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f); //暫停0.5秒
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -478,11 +547,14 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder11.transform.childCount == 0) yield break;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f); //暫停0.5秒
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder3.transform.childCount > 0)
+                    CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -495,11 +567,14 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder11.transform.childCount == 0) yield break;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f); //暫停0.5秒
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder2.transform.childCount > 0)
+                    CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -514,11 +589,14 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder11.transform.childCount == 0) yield break;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f); //暫停0.5秒
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder1.transform.childCount > 0)
+                    CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }

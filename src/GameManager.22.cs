@@ -23,8 +23,8 @@ public partial class GameManager : MonoBehaviour
         // at least two characters, and together they must parse as an integer, or int.Parse throws
         // and the coroutine stops partway.
         string C1Number = C1N1 + C1N2;
-        // For example, a name starting with "05" gives 5. This value is read once, so if slot 10's
-        // card changes during one of the waits, later comparisons still use the old number.
+        // For example, a name starting with "05" gives 5. This value is read once; once slot 10's
+        // card is gone after a wait, the hint stops.
         int C1No = int.Parse(C1Number);
 
         // An empty slot is skipped, since GetChild(0) on it would throw. Only the child at index 0
@@ -49,11 +49,12 @@ public partial class GameManager : MonoBehaviour
                 // This pauses only this coroutine for half a second of scaled time. The game keeps
                 // running, and the remaining slots are checked only after the pause.
                 yield return new WaitForSeconds(0.5f);
-                // Colours are set back to white whatever they were before the hint. Both cards are
-                // looked up again through GetChild(0), so if a slot's top card changed during the
-                // wait, the new top card is the one turned white.
-                CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                // Colours are set back to white whatever they were before the hint. A slot emptied
+                // during the wait is skipped; otherwise its card is the one greyed.
+                if (CardHolder10.transform.childCount > 0)
+                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder27.transform.childCount > 0)
+                    CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         // Slot 28 follows the same rule as slot 27. The order of the two grey assignments makes no
@@ -67,11 +68,14 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder10.transform.childCount == 0) yield break;
                 CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder28.transform.childCount > 0)
+                    CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder10.transform.childCount > 0)
+                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         // Slots 25 down to 22 are checked only for being non-empty. No lock object is consulted
@@ -85,11 +89,14 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder10.transform.childCount == 0) yield break;
                 CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder10.transform.childCount > 0)
+                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         // Same check as slot 25: the slot only has to be non-empty, and its card is tested against
@@ -103,11 +110,14 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder10.transform.childCount == 0) yield break;
                 CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder10.transform.childCount > 0)
+                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder24.transform.childCount > 0)
+                    CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder23.transform.childCount > 0)
@@ -119,11 +129,14 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder10.transform.childCount == 0) yield break;
                 CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder10.transform.childCount > 0)
+                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder23.transform.childCount > 0)
+                    CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         // Last of the slots without a lock check. From slot 21 on, a lock object also has to be
@@ -137,11 +150,14 @@ public partial class GameManager : MonoBehaviour
 
             if (C1No + C2No == 13)
             {
+                if (CardHolder10.transform.childCount == 0) yield break;
                 CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder10.transform.childCount > 0)
+                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         // From here on, a slot counts only if it holds a card and its lock object is inactive.
@@ -160,11 +176,14 @@ public partial class GameManager : MonoBehaviour
 
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder10.transform.childCount == 0) yield break;
                     CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder10.transform.childCount > 0)
+                        CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder21.transform.childCount > 0)
+                        CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -180,11 +199,14 @@ public partial class GameManager : MonoBehaviour
 
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder10.transform.childCount == 0) yield break;
                     CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder10.transform.childCount > 0)
+                        CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder20.transform.childCount > 0)
+                        CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -201,11 +223,14 @@ public partial class GameManager : MonoBehaviour
 
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder10.transform.childCount == 0) yield break;
                     CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder10.transform.childCount > 0)
+                        CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder19.transform.childCount > 0)
+                        CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -220,11 +245,14 @@ public partial class GameManager : MonoBehaviour
 
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder10.transform.childCount == 0) yield break;
                     CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder10.transform.childCount > 0)
+                        CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder18.transform.childCount > 0)
+                        CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -241,11 +269,14 @@ public partial class GameManager : MonoBehaviour
 
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder10.transform.childCount == 0) yield break;
                     CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder10.transform.childCount > 0)
+                        CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder17.transform.childCount > 0)
+                        CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -260,11 +291,14 @@ public partial class GameManager : MonoBehaviour
 
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder10.transform.childCount == 0) yield break;
                     CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder10.transform.childCount > 0)
+                        CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder16.transform.childCount > 0)
+                        CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -280,11 +314,14 @@ public partial class GameManager : MonoBehaviour
 
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder10.transform.childCount == 0) yield break;
                     CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder10.transform.childCount > 0)
+                        CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder15.transform.childCount > 0)
+                        CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -299,11 +336,14 @@ public partial class GameManager : MonoBehaviour
 
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder10.transform.childCount == 0) yield break;
                     CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder10.transform.childCount > 0)
+                        CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder14.transform.childCount > 0)
+                        CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -318,11 +358,14 @@ public partial class GameManager : MonoBehaviour
 
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder10.transform.childCount == 0) yield break;
                     CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder10.transform.childCount > 0)
+                        CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder13.transform.childCount > 0)
+                        CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -337,11 +380,14 @@ public partial class GameManager : MonoBehaviour
 
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder10.transform.childCount == 0) yield break;
                     CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder10.transform.childCount > 0)
+                        CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder12.transform.childCount > 0)
+                        CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -357,11 +403,14 @@ public partial class GameManager : MonoBehaviour
 
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder10.transform.childCount == 0) yield break;
                     CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder10.transform.childCount > 0)
+                        CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder11.transform.childCount > 0)
+                        CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -378,13 +427,16 @@ public partial class GameManager : MonoBehaviour
 
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder10.transform.childCount == 0) yield break;
                     // Here slot 26's card is greyed before slot 10's. Both still change in the
                     // same frame.
                     CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder26.transform.childCount > 0)
+                        CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder10.transform.childCount > 0)
+                        CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -401,11 +453,14 @@ public partial class GameManager : MonoBehaviour
 
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder10.transform.childCount == 0) yield break;
                     CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder10.transform.childCount > 0)
+                        CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder9.transform.childCount > 0)
+                        CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -421,11 +476,14 @@ public partial class GameManager : MonoBehaviour
 
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder10.transform.childCount == 0) yield break;
                     CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder10.transform.childCount > 0)
+                        CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder8.transform.childCount > 0)
+                        CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -440,11 +498,14 @@ public partial class GameManager : MonoBehaviour
 
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder10.transform.childCount == 0) yield break;
                     CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder10.transform.childCount > 0)
+                        CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder7.transform.childCount > 0)
+                        CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -459,11 +520,14 @@ public partial class GameManager : MonoBehaviour
 
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder10.transform.childCount == 0) yield break;
                     CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder10.transform.childCount > 0)
+                        CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder6.transform.childCount > 0)
+                        CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -479,11 +543,14 @@ public partial class GameManager : MonoBehaviour
 
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder10.transform.childCount == 0) yield break;
                     CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder10.transform.childCount > 0)
+                        CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder5.transform.childCount > 0)
+                        CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -498,11 +565,14 @@ public partial class GameManager : MonoBehaviour
 
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder10.transform.childCount == 0) yield break;
                     CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder10.transform.childCount > 0)
+                        CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder4.transform.childCount > 0)
+                        CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -517,11 +587,14 @@ public partial class GameManager : MonoBehaviour
 
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder10.transform.childCount == 0) yield break;
                     CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder10.transform.childCount > 0)
+                        CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder3.transform.childCount > 0)
+                        CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -537,11 +610,14 @@ public partial class GameManager : MonoBehaviour
 
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder10.transform.childCount == 0) yield break;
                     CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder10.transform.childCount > 0)
+                        CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder2.transform.childCount > 0)
+                        CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -560,11 +636,14 @@ public partial class GameManager : MonoBehaviour
                 // own half-second flash.
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder10.transform.childCount == 0) yield break;
                     CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder10.transform.childCount > 0)
+                        CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder1.transform.childCount > 0)
+                        CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }

@@ -57,15 +57,17 @@ public partial class GameManager : MonoBehaviour
                 CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 // Yielding here hands control back to Unity for half a second, so the game keeps
-                // running while the pair is shown. The children are looked up again after the
-                // wait, so each holder must still have a first child when it resumes.
+                // running while the pair is shown. A holder emptied during the wait is skipped when
+                // it resumes.
                 yield return new WaitForSeconds(0.5f);
 
                 // The colour is set to white rather than restored from a saved value, so any other
                 // tint these cards had before the hint is replaced by white.
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
-                CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder27.transform.childCount > 0)
+                    CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
             }
 
@@ -84,6 +86,7 @@ public partial class GameManager : MonoBehaviour
             // Each holder's check is independent. Slot 9 can match several cards, and each pair is
             // shown in turn rather than all at once.
             if (C1No + C2No == 13){
+                if (CardHolder9.transform.childCount == 0) yield break;
                 
                 CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 
@@ -91,9 +94,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder28.transform.childCount > 0)
+                    CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
             }
 
@@ -110,6 +115,7 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
 
             if (C1No + C2No == 13){
+                if (CardHolder9.transform.childCount == 0) yield break;
                 
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 
@@ -117,9 +123,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
-                CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
             }
 
@@ -136,6 +144,7 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
 
             if (C1No + C2No == 13){
+                if (CardHolder9.transform.childCount == 0) yield break;
                 
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 
@@ -143,9 +152,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
-                CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder24.transform.childCount > 0)
+                    CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
             }
 
@@ -162,6 +173,7 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
 
             if (C1No + C2No == 13){
+                if (CardHolder9.transform.childCount == 0) yield break;
                 
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 
@@ -169,9 +181,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
-                CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder23.transform.childCount > 0)
+                    CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
             }
 
@@ -188,6 +202,7 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
 
             if (C1No + C2No == 13){
+                if (CardHolder9.transform.childCount == 0) yield break;
                 
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 
@@ -195,9 +210,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
             }
 
@@ -220,6 +237,7 @@ public partial class GameManager : MonoBehaviour
             // Reaching this test needs both a card in the holder and an inactive CardLock21. If
             // either fails, the block is skipped with no wait.
             if (C1No + C2No == 13){
+                if (CardHolder9.transform.childCount == 0) yield break;
                 
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 
@@ -227,9 +245,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
-                CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder21.transform.childCount > 0)
+                    CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
             }
 
@@ -246,6 +266,7 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
 
             if (C1No + C2No == 13){
+                if (CardHolder9.transform.childCount == 0) yield break;
                 
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 
@@ -253,9 +274,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
             }
 
@@ -272,6 +295,7 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
 
             if (C1No + C2No == 13){
+                if (CardHolder9.transform.childCount == 0) yield break;
                 
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 
@@ -279,9 +303,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
             }
 
@@ -298,6 +324,7 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
 
             if (C1No + C2No == 13){
+                if (CardHolder9.transform.childCount == 0) yield break;
                 
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 
@@ -305,9 +332,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
-                CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder18.transform.childCount > 0)
+                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
             }
 
@@ -324,6 +353,7 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
 
             if (C1No + C2No == 13){
+                if (CardHolder9.transform.childCount == 0) yield break;
                 
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 
@@ -331,9 +361,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
-                CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder17.transform.childCount > 0)
+                    CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
             }
 
@@ -350,6 +382,7 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
 
             if (C1No + C2No == 13){
+                if (CardHolder9.transform.childCount == 0) yield break;
                 
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 
@@ -357,9 +390,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
             }
 
@@ -378,6 +413,7 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
 
             if (C1No + C2No == 13){
+                if (CardHolder9.transform.childCount == 0) yield break;
                 
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 
@@ -385,9 +421,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
-                CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder15.transform.childCount > 0)
+                    CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
             }
 
@@ -404,6 +442,7 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
 
             if (C1No + C2No == 13){
+                if (CardHolder9.transform.childCount == 0) yield break;
                 
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 
@@ -411,9 +450,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
             }
 
@@ -430,6 +471,7 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
 
             if (C1No + C2No == 13){
+                if (CardHolder9.transform.childCount == 0) yield break;
                 
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 
@@ -437,9 +479,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
             }
 
@@ -456,6 +500,7 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
 
             if (C1No + C2No == 13){
+                if (CardHolder9.transform.childCount == 0) yield break;
                 
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 
@@ -463,9 +508,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
             }
 
@@ -482,6 +529,7 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
 
             if (C1No + C2No == 13){
+                if (CardHolder9.transform.childCount == 0) yield break;
                 
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 
@@ -489,9 +537,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
             }
 
@@ -508,6 +558,7 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
 
             if (C1No + C2No == 13){
+                if (CardHolder9.transform.childCount == 0) yield break;
                 
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 
@@ -515,9 +566,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
-                CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder10.transform.childCount > 0)
+                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
             }
 
@@ -533,6 +586,7 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
 
             if (C1No + C2No == 13){
+                if (CardHolder9.transform.childCount == 0) yield break;
                 
                 CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 
@@ -540,9 +594,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder26.transform.childCount > 0)
+                    CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
             }
 
@@ -561,6 +617,7 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
 
             if (C1No + C2No == 13){
+                if (CardHolder9.transform.childCount == 0) yield break;
                 
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 
@@ -570,9 +627,11 @@ public partial class GameManager : MonoBehaviour
                 // long each pair stays grey and the total running time of the hint.
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
-                CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder8.transform.childCount > 0)
+                    CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
             }
 
@@ -589,6 +648,7 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
 
             if (C1No + C2No == 13){
+                if (CardHolder9.transform.childCount == 0) yield break;
                 
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 
@@ -596,9 +656,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
-                CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder7.transform.childCount > 0)
+                    CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
             }
 
@@ -615,6 +677,7 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
 
             if (C1No + C2No == 13){
+                if (CardHolder9.transform.childCount == 0) yield break;
                 
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 
@@ -622,9 +685,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
-                CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder6.transform.childCount > 0)
+                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
             }
 
@@ -641,6 +706,7 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
 
             if (C1No + C2No == 13){
+                if (CardHolder9.transform.childCount == 0) yield break;
                 
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 
@@ -648,9 +714,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
-                CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder5.transform.childCount > 0)
+                    CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
             }
 
@@ -667,6 +735,7 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
 
             if (C1No + C2No == 13){
+                if (CardHolder9.transform.childCount == 0) yield break;
                 
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 
@@ -674,9 +743,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
             }
 
@@ -693,6 +764,7 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
 
             if (C1No + C2No == 13){
+                if (CardHolder9.transform.childCount == 0) yield break;
                 
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 
@@ -700,9 +772,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
-                CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder3.transform.childCount > 0)
+                    CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
             }
 
@@ -719,6 +793,7 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
 
             if (C1No + C2No == 13){
+                if (CardHolder9.transform.childCount == 0) yield break;
                 
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 
@@ -726,9 +801,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
-                CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder2.transform.childCount > 0)
+                    CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
             }
 
@@ -747,6 +824,7 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
 
             if (C1No + C2No == 13){
+                if (CardHolder9.transform.childCount == 0) yield break;
                 
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 
@@ -754,9 +832,11 @@ public partial class GameManager : MonoBehaviour
 
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
-                CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder1.transform.childCount > 0)
+                    CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 
             }
             

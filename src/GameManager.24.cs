@@ -25,8 +25,8 @@ public partial class GameManager : MonoBehaviour {
 		string c1n1 = CardHolder8.transform.GetChild (0).name [0].ToString ();
 		string c1n2 = CardHolder8.transform.GetChild (0).name [1].ToString ();
 		string c1Number = c1n1 + c1n2;
-		// Computed once before the loop of checks, so if the CardHolder8 card changes during one
-		// of the half-second waits, later comparisons still use the old value.
+		// Computed once before the checks; once the CardHolder8 card is gone after one of the
+		// half-second waits, the hint stops.
 		int c1No = int.Parse (c1Number);
 
 				// Holders 27, 28 and 22 to 25 are checked only for having a card; they have no
@@ -49,8 +49,10 @@ public partial class GameManager : MonoBehaviour {
 								// Restores Color.white rather than any colour saved before
 								// greying, so a card whose Image had another tint ends up white
 								// after a hint.
-								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-								CardHolder27.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder8.transform.childCount > 0)
+									CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder27.transform.childCount > 0)
+									CardHolder27.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 						}
 				}
 
@@ -60,13 +62,16 @@ public partial class GameManager : MonoBehaviour {
 						string c2Number = c2n1 + c2n2;
 						int c2No = int.Parse (c2Number);
 						if (c1No + c2No == 13) {
+								if (CardHolder8.transform.childCount == 0) yield break;
 								// Order of the two colour assignments differs from the other
 								// blocks but has no effect, since both change in the same frame.
 								CardHolder28.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								yield return new WaitForSeconds (0.5f);
-								CardHolder28.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder28.transform.childCount > 0)
+									CardHolder28.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder8.transform.childCount > 0)
+									CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 						}
 				}
 
@@ -76,11 +81,14 @@ public partial class GameManager : MonoBehaviour {
 						string c2Number = c2n1 + c2n2;
 						int c2No = int.Parse (c2Number);
 						if (c1No + c2No == 13) {
+								if (CardHolder8.transform.childCount == 0) yield break;
 								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								CardHolder25.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								yield return new WaitForSeconds (0.5f);
-								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-								CardHolder25.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder8.transform.childCount > 0)
+									CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder25.transform.childCount > 0)
+									CardHolder25.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 						}
 				}
 
@@ -90,11 +98,14 @@ public partial class GameManager : MonoBehaviour {
 						string c2Number = c2n1 + c2n2;
 						int c2No = int.Parse (c2Number);
 						if (c1No + c2No == 13) {
+								if (CardHolder8.transform.childCount == 0) yield break;
 								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								CardHolder24.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								yield return new WaitForSeconds (0.5f);
-								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-								CardHolder24.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder8.transform.childCount > 0)
+									CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder24.transform.childCount > 0)
+									CardHolder24.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 						}
 				}
 
@@ -104,11 +115,14 @@ public partial class GameManager : MonoBehaviour {
 						string c2Number = c2n1 + c2n2;
 						int c2No = int.Parse (c2Number);
 						if (c1No + c2No == 13) {
+								if (CardHolder8.transform.childCount == 0) yield break;
 								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								CardHolder23.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								yield return new WaitForSeconds (0.5f);
-								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-								CardHolder23.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder8.transform.childCount > 0)
+									CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder23.transform.childCount > 0)
+									CardHolder23.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 						}
 				}
 
@@ -118,11 +132,14 @@ public partial class GameManager : MonoBehaviour {
 						string c2Number = c2n1 + c2n2;
 						int c2No = int.Parse (c2Number);
 						if (c1No + c2No == 13) {
+								if (CardHolder8.transform.childCount == 0) yield break;
 								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								CardHolder22.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								yield return new WaitForSeconds (0.5f);
-								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-								CardHolder22.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder8.transform.childCount > 0)
+									CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder22.transform.childCount > 0)
+									CardHolder22.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 						}
 				}
 
@@ -134,11 +151,14 @@ public partial class GameManager : MonoBehaviour {
 						string c2Number = c2n1 + c2n2;
 						int c2No = int.Parse (c2Number);
 						if (c1No + c2No == 13) {
+								if (CardHolder8.transform.childCount == 0) yield break;
 								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								CardHolder21.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								yield return new WaitForSeconds (0.5f);
-								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-								CardHolder21.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder8.transform.childCount > 0)
+									CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder21.transform.childCount > 0)
+									CardHolder21.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 						}
 				}
 
@@ -148,11 +168,14 @@ public partial class GameManager : MonoBehaviour {
 						string c2Number = c2n1 + c2n2;
 						int c2No = int.Parse (c2Number);
 						if (c1No + c2No == 13) {
+								if (CardHolder8.transform.childCount == 0) yield break;
 								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								CardHolder20.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								yield return new WaitForSeconds (0.5f);
-								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-								CardHolder20.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder8.transform.childCount > 0)
+									CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder20.transform.childCount > 0)
+									CardHolder20.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 						}
 				}
 
@@ -162,11 +185,14 @@ public partial class GameManager : MonoBehaviour {
 						string c2Number = c2n1 + c2n2;
 						int c2No = int.Parse (c2Number);
 						if (c1No + c2No == 13) {
+								if (CardHolder8.transform.childCount == 0) yield break;
 								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								CardHolder19.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								yield return new WaitForSeconds (0.5f);
-								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-								CardHolder19.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder8.transform.childCount > 0)
+									CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder19.transform.childCount > 0)
+									CardHolder19.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 						}
 				}
 
@@ -176,11 +202,14 @@ public partial class GameManager : MonoBehaviour {
 						string c2Number = c2n1 + c2n2;
 						int c2No = int.Parse (c2Number);
 						if (c1No + c2No == 13) {
+								if (CardHolder8.transform.childCount == 0) yield break;
 								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								CardHolder18.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								yield return new WaitForSeconds (0.5f);
-								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-								CardHolder18.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder8.transform.childCount > 0)
+									CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder18.transform.childCount > 0)
+									CardHolder18.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 						}
 				}
 
@@ -190,11 +219,14 @@ public partial class GameManager : MonoBehaviour {
 						string c2Number = c2n1 + c2n2;
 						int c2No = int.Parse (c2Number);
 						if (c1No + c2No == 13) {
+								if (CardHolder8.transform.childCount == 0) yield break;
 								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								CardHolder17.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								yield return new WaitForSeconds (0.5f);
-								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-								CardHolder17.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder8.transform.childCount > 0)
+									CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder17.transform.childCount > 0)
+									CardHolder17.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 						}
 				}
 
@@ -204,11 +236,14 @@ public partial class GameManager : MonoBehaviour {
 						string c2Number = c2n1 + c2n2;
 						int c2No = int.Parse (c2Number);
 						if (c1No + c2No == 13) {
+								if (CardHolder8.transform.childCount == 0) yield break;
 								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								CardHolder16.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								yield return new WaitForSeconds (0.5f);
-								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-								CardHolder16.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder8.transform.childCount > 0)
+									CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder16.transform.childCount > 0)
+									CardHolder16.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 						}
 				}
 
@@ -218,11 +253,14 @@ public partial class GameManager : MonoBehaviour {
 						string c2Number = c2n1 + c2n2;
 						int c2No = int.Parse (c2Number);
 						if (c1No + c2No == 13) {
+								if (CardHolder8.transform.childCount == 0) yield break;
 								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								yield return new WaitForSeconds (0.5f);
-								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-								CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder8.transform.childCount > 0)
+									CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder15.transform.childCount > 0)
+									CardHolder15.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 						}
 				}
 
@@ -232,11 +270,14 @@ public partial class GameManager : MonoBehaviour {
 						string c2Number = c2n1 + c2n2;
 						int c2No = int.Parse (c2Number);
 						if (c1No + c2No == 13) {
+								if (CardHolder8.transform.childCount == 0) yield break;
 								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								CardHolder14.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								yield return new WaitForSeconds (0.5f);
-								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-								CardHolder14.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder8.transform.childCount > 0)
+									CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder14.transform.childCount > 0)
+									CardHolder14.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 						}
 				}
 
@@ -246,11 +287,14 @@ public partial class GameManager : MonoBehaviour {
 						string c2Number = c2n1 + c2n2;
 						int c2No = int.Parse (c2Number);
 						if (c1No + c2No == 13) {
+								if (CardHolder8.transform.childCount == 0) yield break;
 								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								CardHolder13.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								yield return new WaitForSeconds (0.5f);
-								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-								CardHolder13.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder8.transform.childCount > 0)
+									CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder13.transform.childCount > 0)
+									CardHolder13.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 						}
 				}
 
@@ -260,11 +304,14 @@ public partial class GameManager : MonoBehaviour {
 						string c2Number = c2n1 + c2n2;
 						int c2No = int.Parse (c2Number);
 						if (c1No + c2No == 13) {
+								if (CardHolder8.transform.childCount == 0) yield break;
 								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								CardHolder12.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								yield return new WaitForSeconds (0.5f);
-								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-								CardHolder12.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder8.transform.childCount > 0)
+									CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder12.transform.childCount > 0)
+									CardHolder12.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 						}
 				}
 
@@ -274,11 +321,14 @@ public partial class GameManager : MonoBehaviour {
 						string c2Number = c2n1 + c2n2;
 						int c2No = int.Parse (c2Number);
 						if (c1No + c2No == 13) {
+								if (CardHolder8.transform.childCount == 0) yield break;
 								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								CardHolder11.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								yield return new WaitForSeconds (0.5f);
-								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-								CardHolder11.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder8.transform.childCount > 0)
+									CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder11.transform.childCount > 0)
+									CardHolder11.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 						}
 				}
 
@@ -288,11 +338,14 @@ public partial class GameManager : MonoBehaviour {
 						string c2Number = c2n1 + c2n2;
 						int c2No = int.Parse (c2Number);
 						if (c1No + c2No == 13) {
+								if (CardHolder8.transform.childCount == 0) yield break;
 								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								CardHolder10.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								yield return new WaitForSeconds (0.5f);
-								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-								CardHolder10.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder8.transform.childCount > 0)
+									CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder10.transform.childCount > 0)
+									CardHolder10.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 						}
 				}
 
@@ -302,11 +355,14 @@ public partial class GameManager : MonoBehaviour {
 						string c2Number = c2n1 + c2n2;
 						int c2No = int.Parse (c2Number);
 						if (c1No + c2No == 13) {
+								if (CardHolder8.transform.childCount == 0) yield break;
 								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								CardHolder9.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								yield return new WaitForSeconds (0.5f);
-								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-								CardHolder9.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder8.transform.childCount > 0)
+									CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder9.transform.childCount > 0)
+									CardHolder9.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 						}
 				}
 
@@ -318,11 +374,14 @@ public partial class GameManager : MonoBehaviour {
 						string c2Number = c2n1 + c2n2;
 						int c2No = int.Parse (c2Number);
 						if (c1No + c2No == 13) {
+								if (CardHolder8.transform.childCount == 0) yield break;
 								CardHolder26.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								yield return new WaitForSeconds (0.5f);
-								CardHolder26.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder26.transform.childCount > 0)
+									CardHolder26.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder8.transform.childCount > 0)
+									CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 						}
 				}
 
@@ -335,11 +394,14 @@ public partial class GameManager : MonoBehaviour {
 						string c2Number = c2n1 + c2n2;
 						int c2No = int.Parse (c2Number);
 						if (c1No + c2No == 13) {
+								if (CardHolder8.transform.childCount == 0) yield break;
 								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								CardHolder7.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								yield return new WaitForSeconds (0.5f);
-								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-								CardHolder7.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder8.transform.childCount > 0)
+									CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder7.transform.childCount > 0)
+									CardHolder7.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 						}
 				}
 
@@ -349,11 +411,14 @@ public partial class GameManager : MonoBehaviour {
 						string c2Number = c2n1 + c2n2;
 						int c2No = int.Parse (c2Number);
 						if (c1No + c2No == 13) {
+								if (CardHolder8.transform.childCount == 0) yield break;
 								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								CardHolder6.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								yield return new WaitForSeconds (0.5f);
-								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-								CardHolder6.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder8.transform.childCount > 0)
+									CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder6.transform.childCount > 0)
+									CardHolder6.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 						}
 				}
 
@@ -363,11 +428,14 @@ public partial class GameManager : MonoBehaviour {
 						string c2Number = c2n1 + c2n2;
 						int c2No = int.Parse (c2Number);
 						if (c1No + c2No == 13) {
+								if (CardHolder8.transform.childCount == 0) yield break;
 								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								CardHolder5.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								yield return new WaitForSeconds (0.5f);
-								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-								CardHolder5.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder8.transform.childCount > 0)
+									CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder5.transform.childCount > 0)
+									CardHolder5.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 						}
 				}
 
@@ -377,11 +445,14 @@ public partial class GameManager : MonoBehaviour {
 						string c2Number = c2n1 + c2n2;
 						int c2No = int.Parse (c2Number);
 						if (c1No + c2No == 13) {
+								if (CardHolder8.transform.childCount == 0) yield break;
 								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								CardHolder4.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								yield return new WaitForSeconds (0.5f);
-								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-								CardHolder4.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder8.transform.childCount > 0)
+									CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder4.transform.childCount > 0)
+									CardHolder4.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 						}
 				}
 
@@ -391,11 +462,14 @@ public partial class GameManager : MonoBehaviour {
 						string c2Number = c2n1 + c2n2;
 						int c2No = int.Parse (c2Number);
 						if (c1No + c2No == 13) {
+								if (CardHolder8.transform.childCount == 0) yield break;
 								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								CardHolder3.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								yield return new WaitForSeconds (0.5f);
-								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-								CardHolder3.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder8.transform.childCount > 0)
+									CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder3.transform.childCount > 0)
+									CardHolder3.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 						}
 				}
 
@@ -405,11 +479,14 @@ public partial class GameManager : MonoBehaviour {
 						string c2Number = c2n1 + c2n2;
 						int c2No = int.Parse (c2Number);
 						if (c1No + c2No == 13) {
+								if (CardHolder8.transform.childCount == 0) yield break;
 								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								CardHolder2.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								yield return new WaitForSeconds (0.5f);
-								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-								CardHolder2.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder8.transform.childCount > 0)
+									CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder2.transform.childCount > 0)
+									CardHolder2.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 						}
 				}
 
@@ -421,11 +498,14 @@ public partial class GameManager : MonoBehaviour {
 						string c2Number = c2n1 + c2n2;
 						int c2No = int.Parse (c2Number);
 						if (c1No + c2No == 13) {
+								if (CardHolder8.transform.childCount == 0) yield break;
 								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								CardHolder1.transform.GetChild (0).GetComponent<Image> ().color = Color.gray;
 								yield return new WaitForSeconds (0.5f);
-								CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
-								CardHolder1.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder8.transform.childCount > 0)
+									CardHolder8.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
+								if (CardHolder1.transform.childCount > 0)
+									CardHolder1.transform.GetChild (0).GetComponent<Image> ().color = Color.white;
 						}
 						}
 

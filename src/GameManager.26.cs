@@ -27,8 +27,8 @@ public partial class GameManager : MonoBehaviour
         // Joining the two characters keeps a leading zero, so a name starting "07" gives "07",
         // which int.Parse reads as 7.
         string C1Number = C1N1 + C1N2;
-        // This value is read once, before any wait. If the card in slot 6 changes during a pause,
-        // later blocks still compare against this old value.
+        // This value is read once, before any wait. Once the card in slot 6 is gone after a pause,
+        // the hint stops.
         int C1No = int.Parse(C1Number);
 
         //2
@@ -54,12 +54,14 @@ public partial class GameManager : MonoBehaviour
                 // pair is restored. Pairs therefore never overlap on screen. Slots with no match
                 // add no delay.
                 yield return new WaitForSeconds(0.5f);
-                // The holders are looked up again after the wait, so whatever card is child 0 at
-                // that moment is set to white. White is a fixed colour, not a saved one, so any
-                // tint set elsewhere before the hint is replaced. If the coroutine is stopped
-                // during the wait, this line never runs and both cards stay grey.
-                CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                // A holder emptied during the wait is skipped; otherwise its card is set to white.
+                // White is a fixed colour, not a saved one, so any tint set elsewhere before the
+                // hint is replaced. If the coroutine is stopped during the wait, this line never
+                // runs and both cards stay grey.
+                if (CardHolder6.transform.childCount > 0)
+                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder27.transform.childCount > 0)
+                    CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -75,11 +77,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder6.transform.childCount == 0) yield break;
                 CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder28.transform.childCount > 0)
+                    CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder6.transform.childCount > 0)
+                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -95,11 +100,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder6.transform.childCount == 0) yield break;
                 CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder6.transform.childCount > 0)
+                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -113,11 +121,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder6.transform.childCount == 0) yield break;
                 CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder6.transform.childCount > 0)
+                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder24.transform.childCount > 0)
+                    CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -131,11 +142,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder6.transform.childCount == 0) yield break;
                 CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder6.transform.childCount > 0)
+                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder23.transform.childCount > 0)
+                    CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -149,11 +163,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder6.transform.childCount == 0) yield break;
                 CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder6.transform.childCount > 0)
+                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
 
@@ -172,13 +189,16 @@ public partial class GameManager : MonoBehaviour
                 int C2No = int.Parse(C2Number);
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder6.transform.childCount == 0) yield break;
                     CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     // Only unlocked matches reach this wait. Locked cards add no delay even when
                     // their value would pair with slot 6.
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder6.transform.childCount > 0)
+                        CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder21.transform.childCount > 0)
+                        CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -195,11 +215,14 @@ public partial class GameManager : MonoBehaviour
                 int C2No = int.Parse(C2Number);
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder6.transform.childCount == 0) yield break;
                     CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder6.transform.childCount > 0)
+                        CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder20.transform.childCount > 0)
+                        CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -216,11 +239,14 @@ public partial class GameManager : MonoBehaviour
                 int C2No = int.Parse(C2Number);
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder6.transform.childCount == 0) yield break;
                     CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder6.transform.childCount > 0)
+                        CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder19.transform.childCount > 0)
+                        CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -237,11 +263,14 @@ public partial class GameManager : MonoBehaviour
                 int C2No = int.Parse(C2Number);
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder6.transform.childCount == 0) yield break;
                     CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder6.transform.childCount > 0)
+                        CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder18.transform.childCount > 0)
+                        CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -258,11 +287,14 @@ public partial class GameManager : MonoBehaviour
                 int C2No = int.Parse(C2Number);
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder6.transform.childCount == 0) yield break;
                     CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder6.transform.childCount > 0)
+                        CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder17.transform.childCount > 0)
+                        CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -279,11 +311,14 @@ public partial class GameManager : MonoBehaviour
                 int C2No = int.Parse(C2Number);
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder6.transform.childCount == 0) yield break;
                     CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder6.transform.childCount > 0)
+                        CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder16.transform.childCount > 0)
+                        CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -300,11 +335,14 @@ public partial class GameManager : MonoBehaviour
                 int C2No = int.Parse(C2Number);
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder6.transform.childCount == 0) yield break;
                     CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder6.transform.childCount > 0)
+                        CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder15.transform.childCount > 0)
+                        CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -321,11 +359,14 @@ public partial class GameManager : MonoBehaviour
                 int C2No = int.Parse(C2Number);
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder6.transform.childCount == 0) yield break;
                     CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder6.transform.childCount > 0)
+                        CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder14.transform.childCount > 0)
+                        CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -342,11 +383,14 @@ public partial class GameManager : MonoBehaviour
                 int C2No = int.Parse(C2Number);
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder6.transform.childCount == 0) yield break;
                     CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder6.transform.childCount > 0)
+                        CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder13.transform.childCount > 0)
+                        CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -363,11 +407,14 @@ public partial class GameManager : MonoBehaviour
                 int C2No = int.Parse(C2Number);
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder6.transform.childCount == 0) yield break;
                     CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder6.transform.childCount > 0)
+                        CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder12.transform.childCount > 0)
+                        CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -384,11 +431,14 @@ public partial class GameManager : MonoBehaviour
                 int C2No = int.Parse(C2Number);
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder6.transform.childCount == 0) yield break;
                     CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder6.transform.childCount > 0)
+                        CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder11.transform.childCount > 0)
+                        CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -405,11 +455,14 @@ public partial class GameManager : MonoBehaviour
                 int C2No = int.Parse(C2Number);
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder6.transform.childCount == 0) yield break;
                     CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder6.transform.childCount > 0)
+                        CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder10.transform.childCount > 0)
+                        CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -426,11 +479,14 @@ public partial class GameManager : MonoBehaviour
                 int C2No = int.Parse(C2Number);
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder6.transform.childCount == 0) yield break;
                     CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder6.transform.childCount > 0)
+                        CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder9.transform.childCount > 0)
+                        CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -447,11 +503,14 @@ public partial class GameManager : MonoBehaviour
                 int C2No = int.Parse(C2Number);
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder6.transform.childCount == 0) yield break;
                     CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder6.transform.childCount > 0)
+                        CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder8.transform.childCount > 0)
+                        CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -468,11 +527,14 @@ public partial class GameManager : MonoBehaviour
                 int C2No = int.Parse(C2Number);
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder6.transform.childCount == 0) yield break;
                     CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder6.transform.childCount > 0)
+                        CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder7.transform.childCount > 0)
+                        CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -491,13 +553,16 @@ public partial class GameManager : MonoBehaviour
                 int C2No = int.Parse(C2Number);
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder6.transform.childCount == 0) yield break;
                     // The tint order is reversed relative to most blocks. Both images still change
                     // in the same frame, so the hint looks the same.
                     CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);                    
-                    CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder26.transform.childCount > 0)
+                        CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder6.transform.childCount > 0)
+                        CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -514,11 +579,14 @@ public partial class GameManager : MonoBehaviour
                 int C2No = int.Parse(C2Number);
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder6.transform.childCount == 0) yield break;
                     CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder6.transform.childCount > 0)
+                        CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder5.transform.childCount > 0)
+                        CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -535,11 +603,14 @@ public partial class GameManager : MonoBehaviour
                 int C2No = int.Parse(C2Number);
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder6.transform.childCount == 0) yield break;
                     CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder6.transform.childCount > 0)
+                        CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder4.transform.childCount > 0)
+                        CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -556,11 +627,14 @@ public partial class GameManager : MonoBehaviour
                 int C2No = int.Parse(C2Number);
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder6.transform.childCount == 0) yield break;
                     CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder6.transform.childCount > 0)
+                        CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder3.transform.childCount > 0)
+                        CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -577,11 +651,14 @@ public partial class GameManager : MonoBehaviour
                 int C2No = int.Parse(C2Number);
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder6.transform.childCount == 0) yield break;
                     CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder6.transform.childCount > 0)
+                        CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder2.transform.childCount > 0)
+                        CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }
@@ -602,11 +679,14 @@ public partial class GameManager : MonoBehaviour
                 // single time and only its child 0 is read.
                 if (C1No + C2No == 13)
                 {
+                    if (CardHolder6.transform.childCount == 0) yield break;
                     CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder6.transform.childCount > 0)
+                        CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder1.transform.childCount > 0)
+                        CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
             }
         }

@@ -40,25 +40,29 @@ public partial class GameManager : MonoBehaviour {
 				yield return new WaitForSeconds (0.5f);
 				// The colour is reset to white, not to whatever tint the card had before. Any
 				// earlier tint on either card is lost after a hint.
-				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
-				CardHolder27.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder27.transform.childCount > 0)
+					CardHolder27.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
 			}
 		}
 
-		// During each wait the same child 0 of both holders is re-fetched after the yield. If
-		// either holder is emptied during the half second, the GetChild (0) call after the yield
-		// throws and the remaining checks are skipped.
+		// After each wait, a holder emptied during the half second is skipped, and the hint stops
+		// once holder 5's card is gone.
 		if (CardHolder28.transform.childCount > 0) {
 			string C2N1 = CardHolder28.transform.GetChild (0).name [0].ToString ();
 			string C2N2 = CardHolder28.transform.GetChild (0).name [1].ToString ();
 			string C2Number = C2N1 + C2N2;
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder5.transform.childCount == 0) yield break;
 				CardHolder28.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder28.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
-				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder28.transform.childCount > 0)
+					CardHolder28.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder25.transform.childCount > 0) {
@@ -67,11 +71,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2;
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder5.transform.childCount == 0) yield break;
 				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				CardHolder25.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
-				CardHolder25.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder25.transform.childCount > 0)
+					CardHolder25.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder24.transform.childCount > 0) {
@@ -80,11 +87,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2;
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder5.transform.childCount == 0) yield break;
 				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				CardHolder24.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
-				CardHolder24.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder24.transform.childCount > 0)
+					CardHolder24.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder23.transform.childCount > 0) {
@@ -93,11 +103,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2;
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder5.transform.childCount == 0) yield break;
 				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				CardHolder23.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
-				CardHolder23.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder23.transform.childCount > 0)
+					CardHolder23.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder22.transform.childCount > 0) {
@@ -106,11 +119,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2;
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder5.transform.childCount == 0) yield break;
 				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				CardHolder22.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
-				CardHolder22.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder22.transform.childCount > 0)
+					CardHolder22.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
 			}
 		}
 		// From here on, a card is offered only when the matching lock object is inactive, so a
@@ -121,11 +137,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2;
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder5.transform.childCount == 0) yield break;
 				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				CardHolder21.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
-				CardHolder21.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder21.transform.childCount > 0)
+					CardHolder21.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder20.transform.childCount > 0 &&CardLock20.active == false) {
@@ -134,11 +153,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2;
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder5.transform.childCount == 0) yield break;
 				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				CardHolder20.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
-				CardHolder20.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder20.transform.childCount > 0)
+					CardHolder20.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder19.transform.childCount > 0 &&CardLock19.active == false) {
@@ -147,11 +169,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2;
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder5.transform.childCount == 0) yield break;
 				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				CardHolder19.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
-				CardHolder19.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder19.transform.childCount > 0)
+					CardHolder19.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder18.transform.childCount > 0 && CardLock18.active == false) {
@@ -160,11 +185,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2;
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder5.transform.childCount == 0) yield break;
 				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				CardHolder18.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
-				CardHolder18.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder18.transform.childCount > 0)
+					CardHolder18.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder17.transform.childCount > 0 &&CardLock17.active == false) {
@@ -173,11 +201,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2;
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder5.transform.childCount == 0) yield break;
 				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				CardHolder17.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
-				CardHolder17.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder17.transform.childCount > 0)
+					CardHolder17.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder16.transform.childCount > 0 &&CardLock16.active == false) {
@@ -186,11 +217,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2;
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder5.transform.childCount == 0) yield break;
 				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				CardHolder16.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
-				CardHolder16.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder16.transform.childCount > 0)
+					CardHolder16.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder15.transform.childCount > 0 &&CardLock15.active == false) {
@@ -199,11 +233,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2;
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder5.transform.childCount == 0) yield break;
 				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				CardHolder15.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
-				CardHolder15.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder15.transform.childCount > 0)
+					CardHolder15.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder14.transform.childCount > 0 &&CardLock14.active == false) {
@@ -212,11 +249,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2;
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder5.transform.childCount == 0) yield break;
 				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				CardHolder14.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
-				CardHolder14.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder14.transform.childCount > 0)
+					CardHolder14.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder13.transform.childCount > 0 &&CardLock13.active == false) {
@@ -225,11 +265,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2;
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder5.transform.childCount == 0) yield break;
 				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				CardHolder13.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
-				CardHolder13.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder13.transform.childCount > 0)
+					CardHolder13.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder12.transform.childCount > 0 && CardLock12.active == false) {
@@ -238,11 +281,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2;
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder5.transform.childCount == 0) yield break;
 				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				CardHolder12.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
-				CardHolder12.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder12.transform.childCount > 0)
+					CardHolder12.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder11.transform.childCount > 0 && CardLock11.active == false) {
@@ -251,11 +297,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2;
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder5.transform.childCount == 0) yield break;
 				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				CardHolder11.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
-				CardHolder11.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder11.transform.childCount > 0)
+					CardHolder11.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder10.transform.childCount > 0 && CardLock10.active == false) {
@@ -264,11 +313,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2;
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder5.transform.childCount == 0) yield break;
 				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				CardHolder10.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
-				CardHolder10.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder10.transform.childCount > 0)
+					CardHolder10.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder9.transform.childCount > 0 && CardLock9.active == false) {
@@ -277,11 +329,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2;
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder5.transform.childCount == 0) yield break;
 				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				CardHolder9.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
-				CardHolder9.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder9.transform.childCount > 0)
+					CardHolder9.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder8.transform.childCount > 0 && CardLock8.active == false) {
@@ -290,11 +345,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2;
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder5.transform.childCount == 0) yield break;
 				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				CardHolder8.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
-				CardHolder8.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder8.transform.childCount > 0)
+					CardHolder8.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder7.transform.childCount > 0 && CardLock7.active == false) {
@@ -303,11 +361,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2;
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder5.transform.childCount == 0) yield break;
 				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				CardHolder7.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
-				CardHolder7.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder7.transform.childCount > 0)
+					CardHolder7.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder6.transform.childCount > 0 && CardLock6.active == false) {
@@ -316,11 +377,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2;
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder5.transform.childCount == 0) yield break;
 				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				CardHolder6.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
-				CardHolder6.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder6.transform.childCount > 0)
+					CardHolder6.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
 			}
 		}
 		// This check reads CardHolder26 but tests CardLock5, not a lock numbered 26. Whether
@@ -331,11 +395,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2;
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder5.transform.childCount == 0) yield break;
 				CardHolder26.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder26.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
-				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder26.transform.childCount > 0)
+					CardHolder26.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
 			}
 		}
 		// Holder 5 is not in this sequence, so the card is never paired with itself. Holder 26
@@ -346,11 +413,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2;
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder5.transform.childCount == 0) yield break;
 				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				CardHolder4.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
-				CardHolder4.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder4.transform.childCount > 0)
+					CardHolder4.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder3.transform.childCount > 0 && CardLock3.active == false) {
@@ -359,11 +429,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2;
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder5.transform.childCount == 0) yield break;
 				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				CardHolder3.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
-				CardHolder3.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder3.transform.childCount > 0)
+					CardHolder3.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
 			}
 		}
 		if (CardHolder2.transform.childCount > 0 && CardLock2.active == false) {
@@ -372,11 +445,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2;
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder5.transform.childCount == 0) yield break;
 				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				CardHolder2.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
-				CardHolder2.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder2.transform.childCount > 0)
+					CardHolder2.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
 			}
 		}
 		// This is the last check. The coroutine ends after holder 1 with both colours restored to
@@ -387,11 +463,14 @@ public partial class GameManager : MonoBehaviour {
 			string C2Number = C2N1 + C2N2;
 			int C2No = int.Parse (C2Number);
 			if (C1No + C2No == 13) {
+				if (CardHolder5.transform.childCount == 0) yield break;
 				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				CardHolder1.transform.GetChild (0).GetComponent <Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
-				CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
-				CardHolder1.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder5.transform.childCount > 0)
+					CardHolder5.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
+				if (CardHolder1.transform.childCount > 0)
+					CardHolder1.transform.GetChild (0).GetComponent <Image> ().color = Color.white;
 			}
 		}
 	}

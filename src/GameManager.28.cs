@@ -19,8 +19,8 @@ public partial class GameManager : MonoBehaviour
         String C1N1 = CardHolder4.transform.GetChild(0).name[0].ToString();
         String C1N2 = CardHolder4.transform.GetChild(0).name[1].ToString();
         String C1Number = C1N1 + C1N2;
-        // C1No is read once, before any wait. If the CardHolder4 card changes during a flash,
-        // later comparisons still use the old value.
+        // C1No is read once, before any wait. Once the CardHolder4 card is gone after a flash, the
+        // hint stops.
         int C1No = int.Parse(C1Number);
         // Holders 22 to 28 are tested with no CardLock check, so a card there counts as playable
         // whenever the holder is not empty.
@@ -36,14 +36,14 @@ public partial class GameManager : MonoBehaviour
             {
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
-                // After this wait, GetChild(0) is looked up again. If a card was moved or removed
-                // during the 0.5 s, the colour is set on whatever child is now first, or the call
-                // throws if the holder is empty.
+                // After this wait, a holder whose card was removed during the 0.5 s is skipped.
                 yield return new WaitForSeconds(0.5f);
                 // The colour is always reset to Color.white, not to the colour the card had
                 // before. Any other tint on either card is lost after a flash.
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder27.transform.childCount > 0)
+                    CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         // Each holder reads only its child at index 0. Other children of the same holder are never
@@ -56,11 +56,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder4.transform.childCount == 0) yield break;
                 CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder28.transform.childCount > 0)
+                    CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder25.transform.childCount > 0)
@@ -71,11 +74,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder4.transform.childCount == 0) yield break;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder24.transform.childCount > 0)
@@ -86,12 +92,15 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder4.transform.childCount == 0) yield break;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
 
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder24.transform.childCount > 0)
+                    CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder23.transform.childCount > 0)
@@ -102,11 +111,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder4.transform.childCount == 0) yield break;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder23.transform.childCount > 0)
+                    CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder22.transform.childCount > 0)
@@ -117,11 +129,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder4.transform.childCount == 0) yield break;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         // From here down to CardHolder1, a holder is used only when its CardLock object is
@@ -134,11 +149,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder4.transform.childCount == 0) yield break;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder21.transform.childCount > 0)
+                    CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder20.transform.childCount > 0 && CardLock20.active == false)
@@ -149,11 +167,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder4.transform.childCount == 0) yield break;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder19.transform.childCount > 0 && CardLock19.active == false)
@@ -164,11 +185,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder4.transform.childCount == 0) yield break;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder18.transform.childCount > 0 && CardLock18.active == false)
@@ -179,11 +203,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder4.transform.childCount == 0) yield break;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder18.transform.childCount > 0)
+                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder17.transform.childCount > 0 && CardLock17.active == false)
@@ -194,11 +221,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder4.transform.childCount == 0) yield break;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder17.transform.childCount > 0)
+                    CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder16.transform.childCount > 0 && CardLock16.active == false)
@@ -209,11 +239,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder4.transform.childCount == 0) yield break;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder15.transform.childCount > 0 && CardLock15.active == false)
@@ -224,11 +257,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder4.transform.childCount == 0) yield break;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder15.transform.childCount > 0)
+                    CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder14.transform.childCount > 0 && CardLock14.active == false)
@@ -239,11 +275,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder4.transform.childCount == 0) yield break;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder13.transform.childCount > 0 && CardLock13.active == false)
@@ -254,11 +293,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder4.transform.childCount == 0) yield break;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder12.transform.childCount > 0 && CardLock12.active == false)
@@ -269,11 +311,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder4.transform.childCount == 0) yield break;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder11.transform.childCount > 0 && CardLock11.active == false)
@@ -284,11 +329,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder4.transform.childCount == 0) yield break;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder10.transform.childCount > 0 && CardLock10.active == false)
@@ -299,11 +347,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder4.transform.childCount == 0) yield break;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder10.transform.childCount > 0)
+                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder9.transform.childCount > 0 && CardLock9.active == false)
@@ -314,11 +365,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder4.transform.childCount == 0) yield break;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder8.transform.childCount > 0 && CardLock8.active == false)
@@ -329,11 +383,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder4.transform.childCount == 0) yield break;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder8.transform.childCount > 0)
+                    CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder7.transform.childCount > 0 && CardLock7.active == false)
@@ -344,11 +401,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder4.transform.childCount == 0) yield break;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder7.transform.childCount > 0)
+                    CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder6.transform.childCount > 0 && CardLock6.active == false)
@@ -359,11 +419,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder4.transform.childCount == 0) yield break;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder6.transform.childCount > 0)
+                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder5.transform.childCount > 0 && CardLock5.active == false)
@@ -374,11 +437,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder4.transform.childCount == 0) yield break;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder5.transform.childCount > 0)
+                    CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         // CardHolder26 is checked between CardHolder5 and CardHolder3, and like holders 22 to 28
@@ -391,11 +457,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder4.transform.childCount == 0) yield break;
                 CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder26.transform.childCount > 0)
+                    CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder3.transform.childCount > 0 && CardLock3.active == false)
@@ -406,11 +475,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder4.transform.childCount == 0) yield break;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder3.transform.childCount > 0)
+                    CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         if (CardHolder2.transform.childCount > 0 && CardLock2.active == false)
@@ -421,11 +493,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder4.transform.childCount == 0) yield break;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder2.transform.childCount > 0)
+                    CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
         // This is the last comparison. When it finishes, the coroutine ends, and no result is
@@ -438,11 +513,14 @@ public partial class GameManager : MonoBehaviour
             int C2No = int.Parse(C2Number);
             if (C1No + C2No == 13)
             {
+                if (CardHolder4.transform.childCount == 0) yield break;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder1.transform.childCount > 0)
+                    CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
         }
     }

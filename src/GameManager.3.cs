@@ -32,6 +32,9 @@ public partial class GameManager : MonoBehaviour
         // The waste value is read only once, here, and reused for all 28 holders. Each wait lets
         // other code run in between, and C1No is not refreshed afterwards.
         int C1No = Int32.Parse(C1Number);
+        // The waste card is kept, so that it turns white after a wait wherever it has gone; the
+        // hint stops once it is no longer the top of the waste.
+        GameObject TempCard = TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject;
 
         // Holders 28 to 22 are checked with no lock test. From holder 21 down, a holder also
         // counts only while its CardLock object is inactive.
@@ -63,11 +66,12 @@ public partial class GameManager : MonoBehaviour
                 // the wait, the lines below never run and both cards stay grey.
                 yield return new WaitForSeconds(0.5f);
 
-                // The top of TempDeck is looked up again after the wait, so white goes on whatever
-                // is its last child at that moment. If TempDeck has no children by then, this call
-                // throws.
-                TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.white;
-                CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                // The kept waste card turns white after the wait wherever it has gone, unless it
+                // was removed.
+                if (TempCard != null)
+                    TempCard.GetComponent<Image>().color = Color.white;
+                if (CardHolder28.transform.childCount > 0)
+                    CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -86,14 +90,17 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
+                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.white;
-                CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (TempCard != null)
+                    TempCard.GetComponent<Image>().color = Color.white;
+                if (CardHolder27.transform.childCount > 0)
+                    CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -111,14 +118,17 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
+                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.white;
-                CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (TempCard != null)
+                    TempCard.GetComponent<Image>().color = Color.white;
+                if (CardHolder26.transform.childCount > 0)
+                    CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
 
             }
@@ -136,14 +146,17 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
+                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.white;
-                CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (TempCard != null)
+                    TempCard.GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -160,14 +173,17 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
+                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.white;
-                CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (TempCard != null)
+                    TempCard.GetComponent<Image>().color = Color.white;
+                if (CardHolder24.transform.childCount > 0)
+                    CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -184,14 +200,17 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
+                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.white;
-                CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (TempCard != null)
+                    TempCard.GetComponent<Image>().color = Color.white;
+                if (CardHolder23.transform.childCount > 0)
+                    CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
 
             }
@@ -209,14 +228,17 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
+                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.white;
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (TempCard != null)
+                    TempCard.GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -235,14 +257,17 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
+                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.white;
-                CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (TempCard != null)
+                    TempCard.GetComponent<Image>().color = Color.white;
+                if (CardHolder21.transform.childCount > 0)
+                    CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
 
             }
@@ -262,14 +287,17 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
+                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.white;
-                CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (TempCard != null)
+                    TempCard.GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -286,14 +314,17 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
+                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.white;
-                CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (TempCard != null)
+                    TempCard.GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -310,14 +341,17 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
+                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.white;
-                CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (TempCard != null)
+                    TempCard.GetComponent<Image>().color = Color.white;
+                if (CardHolder18.transform.childCount > 0)
+                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -334,14 +368,17 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
+                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.white;
-                CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (TempCard != null)
+                    TempCard.GetComponent<Image>().color = Color.white;
+                if (CardHolder17.transform.childCount > 0)
+                    CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -358,14 +395,17 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
+                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.white;
-                CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (TempCard != null)
+                    TempCard.GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -382,14 +422,17 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
+                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.white;
-                CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (TempCard != null)
+                    TempCard.GetComponent<Image>().color = Color.white;
+                if (CardHolder15.transform.childCount > 0)
+                    CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -406,14 +449,17 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
+                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.white;
-                CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (TempCard != null)
+                    TempCard.GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -430,14 +476,17 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
+                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.white;
-                CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (TempCard != null)
+                    TempCard.GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
 
             }
@@ -455,14 +504,17 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
+                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.white;
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (TempCard != null)
+                    TempCard.GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -479,14 +531,17 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
+                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.white;
-                CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (TempCard != null)
+                    TempCard.GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
 
             }
@@ -504,14 +559,17 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
+                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.white;
-                CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (TempCard != null)
+                    TempCard.GetComponent<Image>().color = Color.white;
+                if (CardHolder10.transform.childCount > 0)
+                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -528,14 +586,17 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
+                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.white;
-                CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (TempCard != null)
+                    TempCard.GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -552,14 +613,17 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
+                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.white;
-                CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (TempCard != null)
+                    TempCard.GetComponent<Image>().color = Color.white;
+                if (CardHolder8.transform.childCount > 0)
+                    CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
 
             }
@@ -577,14 +641,17 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
+                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.white;
-                CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (TempCard != null)
+                    TempCard.GetComponent<Image>().color = Color.white;
+                if (CardHolder7.transform.childCount > 0)
+                    CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -601,14 +668,17 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
+                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.white;
-                CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (TempCard != null)
+                    TempCard.GetComponent<Image>().color = Color.white;
+                if (CardHolder6.transform.childCount > 0)
+                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -625,14 +695,17 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
+                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.white;
-                CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (TempCard != null)
+                    TempCard.GetComponent<Image>().color = Color.white;
+                if (CardHolder5.transform.childCount > 0)
+                    CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -649,14 +722,17 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
+                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.white;
-                CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (TempCard != null)
+                    TempCard.GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
             
@@ -674,14 +750,17 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
+                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.white;
-                CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (TempCard != null)
+                    TempCard.GetComponent<Image>().color = Color.white;
+                if (CardHolder3.transform.childCount > 0)
+                    CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
 
 
@@ -700,14 +779,17 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
+                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
                 
-                TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.white;
-                CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (TempCard != null)
+                    TempCard.GetComponent<Image>().color = Color.white;
+                if (CardHolder2.transform.childCount > 0)
+                    CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
 
@@ -727,14 +809,17 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
+                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 
                 yield return new WaitForSeconds(0.5f);
 
-                TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.white;
-                CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (TempCard != null)
+                    TempCard.GetComponent<Image>().color = Color.white;
+                if (CardHolder1.transform.childCount > 0)
+                    CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
 
             }
             

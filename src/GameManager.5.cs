@@ -45,12 +45,12 @@ private IEnumerator HintDeckCard27() {
 					// together. Three matches take about 1.5 seconds in total. If CardHolder27
 					// matches several holders, it flashes once for each.
 					yield return new WaitForSeconds(0.5f);
-					// Both cards are looked up again after the wait, so whatever is child 0 of
-					// each holder at that moment is set to white. The holder must still have a
-					// child then, or GetChild throws. The colour is set to plain white, not back
-					// to any earlier tint.
-					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-					CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
+					// After the wait, a holder emptied meanwhile is skipped. The colour is set to
+					// plain white, not back to any earlier tint.
+					if (CardHolder27.transform.childCount > 0)
+						CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+					if (CardHolder28.transform.childCount > 0)
+						CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
 			//13
 
 			}
@@ -64,11 +64,14 @@ private IEnumerator HintDeckCard27() {
 				
 				//13
 				if(C1No+C2No==13){
+					if (CardHolder27.transform.childCount == 0) yield break;
 					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					yield return new WaitForSeconds(0.5f);
-					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-					CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
+					if (CardHolder27.transform.childCount > 0)
+						CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+					if (CardHolder26.transform.childCount > 0)
+						CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
 				//13
 			}
 			
@@ -79,11 +82,14 @@ private IEnumerator HintDeckCard27() {
 				
 				//13
 				if(C1No+C2No==13){
+					if (CardHolder27.transform.childCount == 0) yield break;
 					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					yield return new WaitForSeconds(0.5f);
-					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-					CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
+					if (CardHolder27.transform.childCount > 0)
+						CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+					if (CardHolder25.transform.childCount > 0)
+						CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
 				//13
 			}
 			
@@ -94,11 +100,14 @@ private IEnumerator HintDeckCard27() {
 				
 				//13
 				if(C1No+C2No==13){
+					if (CardHolder27.transform.childCount == 0) yield break;
 					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					yield return new WaitForSeconds(0.5f);
-					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-					CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
+					if (CardHolder27.transform.childCount > 0)
+						CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+					if (CardHolder24.transform.childCount > 0)
+						CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
 				//13
 			}
 			
@@ -109,11 +118,14 @@ private IEnumerator HintDeckCard27() {
 				
 				//13
 				if(C1No+C2No==13){
+					if (CardHolder27.transform.childCount == 0) yield break;
 					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					yield return new WaitForSeconds(0.5f);
-					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-					CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
+					if (CardHolder27.transform.childCount > 0)
+						CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+					if (CardHolder23.transform.childCount > 0)
+						CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
 				//13
 			}
 			
@@ -124,11 +136,14 @@ private IEnumerator HintDeckCard27() {
 				
 				//13
 				if(C1No+C2No==13){
+					if (CardHolder27.transform.childCount == 0) yield break;
 					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					yield return new WaitForSeconds(0.5f);
-					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-					CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
+					if (CardHolder27.transform.childCount > 0)
+						CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+					if (CardHolder22.transform.childCount > 0)
+						CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
 				//13
 			}
 			
@@ -141,11 +156,14 @@ private IEnumerator HintDeckCard27() {
 				
 				//13
 				if(C1No+C2No==13){
+					if (CardHolder27.transform.childCount == 0) yield break;
 					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					yield return new WaitForSeconds(0.5f);
-					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-					CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
+					if (CardHolder27.transform.childCount > 0)
+						CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+					if (CardHolder21.transform.childCount > 0)
+						CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
 				//13
 			}
 			
@@ -156,11 +174,14 @@ private IEnumerator HintDeckCard27() {
 				
 				//13
 				if(C1No+C2No==13){
+					if (CardHolder27.transform.childCount == 0) yield break;
 					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					yield return new WaitForSeconds(0.5f);
-					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-					CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
+					if (CardHolder27.transform.childCount > 0)
+						CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+					if (CardHolder20.transform.childCount > 0)
+						CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
 				//13
 			}
 			
@@ -171,11 +192,14 @@ private IEnumerator HintDeckCard27() {
 				
 				//13
 				if(C1No+C2No==13){
+					if (CardHolder27.transform.childCount == 0) yield break;
 					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					yield return new WaitForSeconds(0.5f);
-					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-					CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
+					if (CardHolder27.transform.childCount > 0)
+						CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+					if (CardHolder19.transform.childCount > 0)
+						CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
 				//13
 			}
 			
@@ -186,11 +210,14 @@ private IEnumerator HintDeckCard27() {
 				
 				//13
 				if(C1No+C2No==13){
+					if (CardHolder27.transform.childCount == 0) yield break;
 					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					yield return new WaitForSeconds(0.5f);
-					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-					CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
+					if (CardHolder27.transform.childCount > 0)
+						CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+					if (CardHolder18.transform.childCount > 0)
+						CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
 				//13
 			}
 			
@@ -201,11 +228,14 @@ private IEnumerator HintDeckCard27() {
 				
 				//13
 				if(C1No+C2No==13){
+					if (CardHolder27.transform.childCount == 0) yield break;
 					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					yield return new WaitForSeconds(0.5f);
-					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-					CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
+					if (CardHolder27.transform.childCount > 0)
+						CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+					if (CardHolder17.transform.childCount > 0)
+						CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
 				//13
 			}
 			
@@ -216,11 +246,14 @@ private IEnumerator HintDeckCard27() {
 				
 				//13
 				if(C1No+C2No==13){
+					if (CardHolder27.transform.childCount == 0) yield break;
 					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					yield return new WaitForSeconds(0.5f);
-					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-					CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
+					if (CardHolder27.transform.childCount > 0)
+						CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+					if (CardHolder16.transform.childCount > 0)
+						CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
 				//13
 			}
 			
@@ -231,11 +264,14 @@ private IEnumerator HintDeckCard27() {
 				
 				//13
 				if(C1No+C2No==13){
+					if (CardHolder27.transform.childCount == 0) yield break;
 					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					yield return new WaitForSeconds(0.5f);
-					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-					CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
+					if (CardHolder27.transform.childCount > 0)
+						CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+					if (CardHolder15.transform.childCount > 0)
+						CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
 				//13
 			}
 			
@@ -246,11 +282,14 @@ private IEnumerator HintDeckCard27() {
 				
 				//13
 				if(C1No+C2No==13){
+					if (CardHolder27.transform.childCount == 0) yield break;
 					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					yield return new WaitForSeconds(0.5f);
-					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-					CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
+					if (CardHolder27.transform.childCount > 0)
+						CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+					if (CardHolder14.transform.childCount > 0)
+						CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
 				//13
 			}
 			
@@ -261,11 +300,14 @@ private IEnumerator HintDeckCard27() {
 				
 				//13
 				if(C1No+C2No==13){
+					if (CardHolder27.transform.childCount == 0) yield break;
 					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					yield return new WaitForSeconds(0.5f);
-					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-					CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
+					if (CardHolder27.transform.childCount > 0)
+						CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+					if (CardHolder13.transform.childCount > 0)
+						CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
 				//13
 			}
 			
@@ -276,11 +318,14 @@ private IEnumerator HintDeckCard27() {
 				
 				//13
 				if(C1No+C2No==13){
+					if (CardHolder27.transform.childCount == 0) yield break;
 					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					yield return new WaitForSeconds(0.5f);
-					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-					CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
+					if (CardHolder27.transform.childCount > 0)
+						CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+					if (CardHolder12.transform.childCount > 0)
+						CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
 				//13
 			}
 			
@@ -291,11 +336,14 @@ private IEnumerator HintDeckCard27() {
 				
 				//13
 				if(C1No+C2No==13){
+					if (CardHolder27.transform.childCount == 0) yield break;
 					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					yield return new WaitForSeconds(0.5f);
-					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-					CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
+					if (CardHolder27.transform.childCount > 0)
+						CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+					if (CardHolder11.transform.childCount > 0)
+						CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
 				//13
 			}
 			
@@ -306,11 +354,14 @@ private IEnumerator HintDeckCard27() {
 				
 				//13
 				if(C1No+C2No==13){
+					if (CardHolder27.transform.childCount == 0) yield break;
 					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					yield return new WaitForSeconds(0.5f);
-					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-					CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
+					if (CardHolder27.transform.childCount > 0)
+						CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+					if (CardHolder10.transform.childCount > 0)
+						CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
 				//13
 			}
 			
@@ -321,11 +372,14 @@ private IEnumerator HintDeckCard27() {
 				
 				//13
 				if(C1No+C2No==13){
+					if (CardHolder27.transform.childCount == 0) yield break;
 					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					yield return new WaitForSeconds(0.5f);
-					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-					CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
+					if (CardHolder27.transform.childCount > 0)
+						CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+					if (CardHolder9.transform.childCount > 0)
+						CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
 				//13
 			}
 			
@@ -336,11 +390,14 @@ private IEnumerator HintDeckCard27() {
 				
 				//13
 				if(C1No+C2No==13){
+					if (CardHolder27.transform.childCount == 0) yield break;
 					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					yield return new WaitForSeconds(0.5f);
-					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-					CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
+					if (CardHolder27.transform.childCount > 0)
+						CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+					if (CardHolder8.transform.childCount > 0)
+						CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
 				//13
 			}
 			
@@ -351,11 +408,14 @@ private IEnumerator HintDeckCard27() {
 				
 				//13
 				if(C1No+C2No==13){
+					if (CardHolder27.transform.childCount == 0) yield break;
 					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					yield return new WaitForSeconds(0.5f);
-					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-					CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
+					if (CardHolder27.transform.childCount > 0)
+						CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+					if (CardHolder7.transform.childCount > 0)
+						CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
 				//13
 			}
 			
@@ -366,11 +426,14 @@ private IEnumerator HintDeckCard27() {
 				
 				//13
 				if(C1No+C2No==13){
+					if (CardHolder27.transform.childCount == 0) yield break;
 					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					yield return new WaitForSeconds(0.5f);
-					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-					CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
+					if (CardHolder27.transform.childCount > 0)
+						CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+					if (CardHolder6.transform.childCount > 0)
+						CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
 				//13
 			}
 			
@@ -381,11 +444,14 @@ private IEnumerator HintDeckCard27() {
 				
 				//13
 				if(C1No+C2No==13){
+					if (CardHolder27.transform.childCount == 0) yield break;
 					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					yield return new WaitForSeconds(0.5f);
-					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-					CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
+					if (CardHolder27.transform.childCount > 0)
+						CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+					if (CardHolder5.transform.childCount > 0)
+						CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
 				//13
 			}
 			
@@ -396,11 +462,14 @@ private IEnumerator HintDeckCard27() {
 				
 				//13
 				if(C1No+C2No==13){
+					if (CardHolder27.transform.childCount == 0) yield break;
 					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					yield return new WaitForSeconds(0.5f);
-					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-					CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
+					if (CardHolder27.transform.childCount > 0)
+						CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+					if (CardHolder4.transform.childCount > 0)
+						CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
 				//13
 			}
 			
@@ -411,11 +480,14 @@ private IEnumerator HintDeckCard27() {
 				
 				//13
 				if(C1No+C2No==13){
+					if (CardHolder27.transform.childCount == 0) yield break;
 					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					yield return new WaitForSeconds(0.5f);
-					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-					CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
+					if (CardHolder27.transform.childCount > 0)
+						CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+					if (CardHolder3.transform.childCount > 0)
+						CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
 				//13
 			}
 			
@@ -426,11 +498,14 @@ private IEnumerator HintDeckCard27() {
 				
 				//13
 				if(C1No+C2No==13){
+					if (CardHolder27.transform.childCount == 0) yield break;
 					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					yield return new WaitForSeconds(0.5f);
-					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-					CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
+					if (CardHolder27.transform.childCount > 0)
+						CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+					if (CardHolder2.transform.childCount > 0)
+						CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
 				//13
 			}
 			
@@ -444,11 +519,14 @@ private IEnumerator HintDeckCard27() {
 				
 				//13
 				if(C1No+C2No==13){
+					if (CardHolder27.transform.childCount == 0) yield break;
 					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
 					yield return new WaitForSeconds(0.5f);
-					CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-					CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
+					if (CardHolder27.transform.childCount > 0)
+						CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+					if (CardHolder1.transform.childCount > 0)
+						CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;}
 				//13
 			}
 		}

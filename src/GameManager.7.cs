@@ -22,10 +22,8 @@ public partial class GameManager : MonoBehaviour {
         string C1N1 = CardHolder25.transform.GetChild (0).name[0].ToString (); // C1N = C1st Number (tens)
         string C1N2 = CardHolder25.transform.GetChild (0).name[1].ToString (); // C1N = C1st Number (unit)
         string C1Number = C1N1 + C1N2;
-        // C1No is read once, before any wait. If the deck card changes while the coroutine is
-        // paused, later holders are still compared with this old value, while the grey and white
-        // go to whatever card is then in CardHolder25. Example: a name starting "05" gives "0" +
-        // "5" = "05", which parses to 5.
+        // C1No is read once, before any wait; once CardHolder25's card is gone after a pause, the
+        // hint stops. Example: a name starting "05" gives "0" + "5" = "05", which parses to 5.
         int C1No = int.Parse (C1Number); // C1No = C1st Number
         // A holder is skipped when it is empty, before its name is read, because GetChild(0) on a
         // holder with no children throws. Holders 22 to 28 are tested only for having a card. They
@@ -47,12 +45,13 @@ public partial class GameManager : MonoBehaviour {
                 // 0.5 s per matching card. With three matches that is about 1.5 s. When no card
                 // pairs, nothing is awaited and the whole check finishes in one frame.
                 yield return new WaitForSeconds (0.5f);
-                // After the wait each card is looked up again with GetChild(0), so both holders
-                // must still hold a card at this point. If either was emptied during the half
-                // second, GetChild throws and the rest of the hint is skipped. White is taken as
-                // the normal colour, so any other tint the card had before the hint is not kept.
-                CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white; // 원래 색으로 돌아오기
-                CardHolder27.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                // After the wait, a holder emptied during the half second is skipped. White is
+                // taken as the normal colour, so any other tint the card had before the hint is not
+                // kept.
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white; // 원래 색으로 돌아오기
+                if (CardHolder27.transform.childCount > 0)
+                    CardHolder27.transform.GetChild (0).GetComponent<Image>().color = Color.white;
             }
         } // CardHolder가 빈 칸이 아니면 반복... CardHolder28, 26... 순서
         // Holders are checked in the order 27, 28, 26, then 24 down to 1. This order decides which
@@ -63,13 +62,16 @@ public partial class GameManager : MonoBehaviour {
             string C2Number = C2N1 + C2N2;
             int C2No = int.Parse (C2Number);
             if(C1No + C2No == 13){
+                if (CardHolder25.transform.childCount == 0) yield break;
                 CardHolder28.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 // At this and every other wait, stopping the coroutine or disabling its GameObject
                 // leaves both cards grey, because the matching white assignments never run.
                 yield return new WaitForSeconds (0.5f);
-                CardHolder28.transform.GetChild (0).GetComponent<Image>().color = Color.white;
-                CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder28.transform.childCount > 0)
+                    CardHolder28.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
             }
         }
         if(CardHolder26.transform.childCount > 0){
@@ -78,11 +80,14 @@ public partial class GameManager : MonoBehaviour {
             string C2Number = C2N1 + C2N2;
             int C2No = int.Parse (C2Number);
             if(C1No + C2No == 13){
+                if (CardHolder25.transform.childCount == 0) yield break;
                 CardHolder26.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds (0.5f);
-                CardHolder26.transform.GetChild (0).GetComponent<Image>().color = Color.white;
-                CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder26.transform.childCount > 0)
+                    CardHolder26.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
             }
         }
         if(CardHolder24.transform.childCount > 0){
@@ -91,11 +96,14 @@ public partial class GameManager : MonoBehaviour {
             string C2Number = C2N1 + C2N2;
             int C2No = int.Parse (C2Number);
             if(C1No + C2No == 13){
+                if (CardHolder25.transform.childCount == 0) yield break;
                 CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 CardHolder24.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds (0.5f);
-                CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
-                CardHolder24.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder24.transform.childCount > 0)
+                    CardHolder24.transform.GetChild (0).GetComponent<Image>().color = Color.white;
             }
         }
         if(CardHolder23.transform.childCount > 0){
@@ -104,11 +112,14 @@ public partial class GameManager : MonoBehaviour {
             string C2Number = C2N1 + C2N2;
             int C2No = int.Parse (C2Number);
             if(C1No + C2No == 13){
+                if (CardHolder25.transform.childCount == 0) yield break;
                 CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 CardHolder23.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds (0.5f);
-                CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
-                CardHolder23.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder23.transform.childCount > 0)
+                    CardHolder23.transform.GetChild (0).GetComponent<Image>().color = Color.white;
             }
         }
         if(CardHolder22.transform.childCount > 0){
@@ -117,11 +128,14 @@ public partial class GameManager : MonoBehaviour {
             string C2Number = C2N1 + C2N2;
             int C2No = int.Parse (C2Number);
             if(C1No + C2No == 13){
+                if (CardHolder25.transform.childCount == 0) yield break;
                 CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 CardHolder22.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds (0.5f);
-                CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
-                CardHolder22.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild (0).GetComponent<Image>().color = Color.white;
             }
         }
         // From holder 21 down, a card also counts only while its CardLock object is inactive. A
@@ -132,11 +146,14 @@ public partial class GameManager : MonoBehaviour {
             string C2Number = C2N1 + C2N2;
             int C2No = int.Parse (C2Number);
             if(C1No + C2No == 13){
+                if (CardHolder25.transform.childCount == 0) yield break;
                 CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 CardHolder21.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds (0.5f);
-                CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
-                CardHolder21.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder21.transform.childCount > 0)
+                    CardHolder21.transform.GetChild (0).GetComponent<Image>().color = Color.white;
             }
         }
         if(CardHolder20.transform.childCount > 0 && !CardLock20.active){
@@ -145,11 +162,14 @@ public partial class GameManager : MonoBehaviour {
             string C2Number = C2N1 + C2N2;
             int C2No = int.Parse (C2Number);
             if(C1No + C2No == 13){
+                if (CardHolder25.transform.childCount == 0) yield break;
                 CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 CardHolder20.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds (0.5f);
-                CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
-                CardHolder20.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder20.transform.childCount > 0)
+                    CardHolder20.transform.GetChild (0).GetComponent<Image>().color = Color.white;
             }
         }
         if(CardHolder19.transform.childCount > 0 && !CardLock19.active){
@@ -158,11 +178,14 @@ public partial class GameManager : MonoBehaviour {
             string C2Number = C2N1 + C2N2;
             int C2No = int.Parse (C2Number);
             if(C1No + C2No == 13){
+                if (CardHolder25.transform.childCount == 0) yield break;
                 CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 CardHolder19.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds (0.5f);
-                CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
-                CardHolder19.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder19.transform.childCount > 0)
+                    CardHolder19.transform.GetChild (0).GetComponent<Image>().color = Color.white;
             }
         }
         if(CardHolder18.transform.childCount > 0 && !CardLock18.active){
@@ -171,11 +194,14 @@ public partial class GameManager : MonoBehaviour {
             string C2Number = C2N1 + C2N2;
             int C2No = int.Parse (C2Number);
             if(C1No + C2No == 13){
+                if (CardHolder25.transform.childCount == 0) yield break;
                 CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 CardHolder18.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds (0.5f);
-                CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
-                CardHolder18.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder18.transform.childCount > 0)
+                    CardHolder18.transform.GetChild (0).GetComponent<Image>().color = Color.white;
             }
         }
         if(CardHolder17.transform.childCount > 0 && !CardLock17.active){
@@ -184,11 +210,14 @@ public partial class GameManager : MonoBehaviour {
             string C2Number = C2N1 + C2N2;
             int C2No = int.Parse (C2Number);
             if(C1No + C2No == 13){
+                if (CardHolder25.transform.childCount == 0) yield break;
                 CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 CardHolder17.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds (0.5f);
-                CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
-                CardHolder17.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder17.transform.childCount > 0)
+                    CardHolder17.transform.GetChild (0).GetComponent<Image>().color = Color.white;
             }
         }
         if(CardHolder16.transform.childCount > 0 && !CardLock16.active){
@@ -197,11 +226,14 @@ public partial class GameManager : MonoBehaviour {
             string C2Number = C2N1 + C2N2;
             int C2No = int.Parse (C2Number);
             if(C1No + C2No == 13){
+                if (CardHolder25.transform.childCount == 0) yield break;
                 CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 CardHolder16.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds (0.5f);
-                CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
-                CardHolder16.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder16.transform.childCount > 0)
+                    CardHolder16.transform.GetChild (0).GetComponent<Image>().color = Color.white;
             }
         }
         if(CardHolder15.transform.childCount > 0 && !CardLock15.active){
@@ -210,11 +242,14 @@ public partial class GameManager : MonoBehaviour {
             string C2Number = C2N1 + C2N2;
             int C2No = int.Parse (C2Number);
             if(C1No + C2No == 13){
+                if (CardHolder25.transform.childCount == 0) yield break;
                 CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 CardHolder15.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds (0.5f);
-                CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
-                CardHolder15.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder15.transform.childCount > 0)
+                    CardHolder15.transform.GetChild (0).GetComponent<Image>().color = Color.white;
             }
         }
         if(CardHolder14.transform.childCount > 0 && !CardLock14.active){
@@ -223,11 +258,14 @@ public partial class GameManager : MonoBehaviour {
             string C2Number = C2N1 + C2N2;
             int C2No = int.Parse (C2Number);
             if(C1No + C2No == 13){
+                if (CardHolder25.transform.childCount == 0) yield break;
                 CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 CardHolder14.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds (0.5f);
-                CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
-                CardHolder14.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder14.transform.childCount > 0)
+                    CardHolder14.transform.GetChild (0).GetComponent<Image>().color = Color.white;
             }
         }
         if(CardHolder13.transform.childCount > 0 && !CardLock13.active){
@@ -236,11 +274,14 @@ public partial class GameManager : MonoBehaviour {
             string C2Number = C2N1 + C2N2;
             int C2No = int.Parse (C2Number);
             if(C1No + C2No == 13){
+                if (CardHolder25.transform.childCount == 0) yield break;
                 CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 CardHolder13.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds (0.5f);
-                CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
-                CardHolder13.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder13.transform.childCount > 0)
+                    CardHolder13.transform.GetChild (0).GetComponent<Image>().color = Color.white;
             }
         }
         if(CardHolder12.transform.childCount > 0 && !CardLock12.active){
@@ -249,11 +290,14 @@ public partial class GameManager : MonoBehaviour {
             string C2Number = C2N1 + C2N2;
             int C2No = int.Parse (C2Number);
             if(C1No + C2No == 13){
+                if (CardHolder25.transform.childCount == 0) yield break;
                 CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 CardHolder12.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds (0.5f);
-                CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
-                CardHolder12.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild (0).GetComponent<Image>().color = Color.white;
             }
         }
         if(CardHolder11.transform.childCount > 0 && !CardLock11.active){
@@ -262,11 +306,14 @@ public partial class GameManager : MonoBehaviour {
             string C2Number = C2N1 + C2N2;
             int C2No = int.Parse (C2Number);
             if(C1No + C2No == 13){
+                if (CardHolder25.transform.childCount == 0) yield break;
                 CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 CardHolder11.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds (0.5f);
-                CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
-                CardHolder11.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder11.transform.childCount > 0)
+                    CardHolder11.transform.GetChild (0).GetComponent<Image>().color = Color.white;
             }
         }
         if(CardHolder10.transform.childCount > 0 && !CardLock10.active){
@@ -275,11 +322,14 @@ public partial class GameManager : MonoBehaviour {
             string C2Number = C2N1 + C2N2;
             int C2No = int.Parse (C2Number);
             if(C1No + C2No == 13){
+                if (CardHolder25.transform.childCount == 0) yield break;
                 CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 CardHolder10.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds (0.5f);
-                CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
-                CardHolder10.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder10.transform.childCount > 0)
+                    CardHolder10.transform.GetChild (0).GetComponent<Image>().color = Color.white;
             }
         }
         if(CardHolder9.transform.childCount > 0 && !CardLock9.active){
@@ -288,11 +338,14 @@ public partial class GameManager : MonoBehaviour {
             string C2Number = C2N1 + C2N2;
             int C2No = int.Parse (C2Number);
             if(C1No + C2No == 13){
+                if (CardHolder25.transform.childCount == 0) yield break;
                 CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 CardHolder9.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds (0.5f);
-                CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
-                CardHolder9.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder9.transform.childCount > 0)
+                    CardHolder9.transform.GetChild (0).GetComponent<Image>().color = Color.white;
             }
         }
         if(CardHolder8.transform.childCount > 0 && !CardLock8.active){
@@ -301,11 +354,14 @@ public partial class GameManager : MonoBehaviour {
             string C2Number = C2N1 + C2N2;
             int C2No = int.Parse (C2Number);
             if(C1No + C2No == 13){
+                if (CardHolder25.transform.childCount == 0) yield break;
                 CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 CardHolder8.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds (0.5f);
-                CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
-                CardHolder8.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder8.transform.childCount > 0)
+                    CardHolder8.transform.GetChild (0).GetComponent<Image>().color = Color.white;
             }
         }
         if(CardHolder7.transform.childCount > 0 && !CardLock7.active){
@@ -314,11 +370,14 @@ public partial class GameManager : MonoBehaviour {
             string C2Number = C2N1 + C2N2;
             int C2No = int.Parse (C2Number);
             if(C1No + C2No == 13){
+                if (CardHolder25.transform.childCount == 0) yield break;
                 CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 CardHolder7.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds (0.5f);
-                CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
-                CardHolder7.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder7.transform.childCount > 0)
+                    CardHolder7.transform.GetChild (0).GetComponent<Image>().color = Color.white;
             }
         }
         if(CardHolder6.transform.childCount > 0 && !CardLock6.active){
@@ -327,11 +386,14 @@ public partial class GameManager : MonoBehaviour {
             string C2Number = C2N1 + C2N2;
             int C2No = int.Parse (C2Number);
             if(C1No + C2No == 13){
+                if (CardHolder25.transform.childCount == 0) yield break;
                 CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 CardHolder6.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds (0.5f);
-                CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
-                CardHolder6.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder6.transform.childCount > 0)
+                    CardHolder6.transform.GetChild (0).GetComponent<Image>().color = Color.white;
             }
         }
         if(CardHolder5.transform.childCount > 0 && !CardLock5.active){
@@ -340,11 +402,14 @@ public partial class GameManager : MonoBehaviour {
             string C2Number = C2N1 + C2N2;
             int C2No = int.Parse (C2Number);
             if(C1No + C2No == 13){
+                if (CardHolder25.transform.childCount == 0) yield break;
                 CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 CardHolder5.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds (0.5f);
-                CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
-                CardHolder5.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder5.transform.childCount > 0)
+                    CardHolder5.transform.GetChild (0).GetComponent<Image>().color = Color.white;
             }
         }
         if(CardHolder4.transform.childCount > 0 && !CardLock4.active){
@@ -353,11 +418,14 @@ public partial class GameManager : MonoBehaviour {
             string C2Number = C2N1 + C2N2;
             int C2No = int.Parse (C2Number);
             if(C1No + C2No == 13){
+                if (CardHolder25.transform.childCount == 0) yield break;
                 CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 CardHolder4.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds (0.5f);
-                CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
-                CardHolder4.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder4.transform.childCount > 0)
+                    CardHolder4.transform.GetChild (0).GetComponent<Image>().color = Color.white;
             }
         }
         if(CardHolder3.transform.childCount > 0 && !CardLock3.active){
@@ -366,11 +434,14 @@ public partial class GameManager : MonoBehaviour {
             string C2Number = C2N1 + C2N2;
             int C2No = int.Parse (C2Number);
             if(C1No + C2No == 13){
+                if (CardHolder25.transform.childCount == 0) yield break;
                 CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 CardHolder3.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds (0.5f);
-                CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
-                CardHolder3.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder3.transform.childCount > 0)
+                    CardHolder3.transform.GetChild (0).GetComponent<Image>().color = Color.white;
             }
         }
         if(CardHolder2.transform.childCount > 0 && !CardLock2.active){
@@ -379,11 +450,14 @@ public partial class GameManager : MonoBehaviour {
             string C2Number = C2N1 + C2N2;
             int C2No = int.Parse (C2Number);
             if(C1No + C2No == 13){
+                if (CardHolder25.transform.childCount == 0) yield break;
                 CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 CardHolder2.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds (0.5f);
-                CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
-                CardHolder2.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder2.transform.childCount > 0)
+                    CardHolder2.transform.GetChild (0).GetComponent<Image>().color = Color.white;
             }
         }
         // Holder 1 is checked last. When the coroutine runs to the end, every card it greyed has
@@ -394,11 +468,14 @@ public partial class GameManager : MonoBehaviour {
             string C2Number = C2N1 + C2N2;
             int C2No = int.Parse (C2Number);
             if(C1No + C2No == 13){
+                if (CardHolder25.transform.childCount == 0) yield break;
                 CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 CardHolder1.transform.GetChild (0).GetComponent<Image>().color = Color.gray;
                 yield return new WaitForSeconds (0.5f);
-                CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
-                CardHolder1.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild (0).GetComponent<Image>().color = Color.white;
+                if (CardHolder1.transform.childCount > 0)
+                    CardHolder1.transform.GetChild (0).GetComponent<Image>().color = Color.white;
             }
         }
     }

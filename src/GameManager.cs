@@ -815,14 +815,20 @@ public partial class GameManager : MonoBehaviour {
 		int C2No = int.Parse (C2Number);
 		//checks if the sum of the number is 13-then it changes the color of the cards
 		if (C1No+C2No == 13) {
+			//keeps both cards, since a draw or a pair during the wait moves or removes them
+			GameObject DeckCard=CardsDeck.transform.GetChild(CardsDeck.transform.childCount-1).gameObject;
+			GameObject TempCard=TempDeck.transform.GetChild(TempDeck.transform.childCount-1).gameObject;
 			CardsDeck.transform.GetChild(CardsDeck.transform.childCount-1).GetComponent<Image>().color=Color.gray;
 			TempDeck.transform.GetChild(TempDeck.transform.childCount-1).GetComponent<Image>().color=Color.gray;
-			// Both cards stay gray for half a second and are then set back to white.
+			// Both cards stay gray for half a second and are then set back to white, wherever they
+			// are by then; a removed card is skipped.
 			// WaitForSeconds uses scaled time, so while timeScale is 0 the blink holds until time
 			// runs again.
 			yield return new WaitForSeconds(0.5f);
-			CardsDeck.transform.GetChild(CardsDeck.transform.childCount-1).GetComponent<Image>().color=Color.white;
-			TempDeck.transform.GetChild(TempDeck.transform.childCount-1).GetComponent<Image>().color=Color.white;
+			if(DeckCard!=null)
+				DeckCard.GetComponent<Image>().color=Color.white;
+			if(TempCard!=null)
+				TempCard.GetComponent<Image>().color=Color.white;
 		}
 	}
 }

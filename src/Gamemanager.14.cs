@@ -54,11 +54,11 @@ public partial class GameManager : MonoBehaviour
                 yield return new WaitForSeconds(0.5f);
                 // The colour goes back to white, not to whatever it was before the hint. A card
                 // tinted another colour beforehand ends up white.
-                CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                // GetChild(0) is looked up again after the wait. If a card was moved or removed
-                // during that half second, this recolours whichever child is now first, or throws
-                // on an empty holder. Both holders should keep their card until the flash ends.
-                CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder18.transform.childCount > 0)
+                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                // After the wait, a holder whose card was removed meanwhile is skipped.
+                if (CardHolder27.transform.childCount > 0)
+                    CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -75,11 +75,14 @@ public partial class GameManager : MonoBehaviour
 
             if ((C1No + C2No) == 13)
             {
+                if (CardHolder18.transform.childCount == 0) yield break;
                 CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                 CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder28.transform.childCount > 0)
+                    CardHolder28.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder18.transform.childCount > 0)
+                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -94,11 +97,14 @@ public partial class GameManager : MonoBehaviour
 
             if ((C1No + C2No) == 13)
             {
+                if (CardHolder18.transform.childCount == 0) yield break;
                 CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                 CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder18.transform.childCount > 0)
+                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder25.transform.childCount > 0)
+                    CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -113,11 +119,14 @@ public partial class GameManager : MonoBehaviour
 
             if ((C1No + C2No) == 13)
             {
+                if (CardHolder18.transform.childCount == 0) yield break;
                 CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                 CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder18.transform.childCount > 0)
+                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder24.transform.childCount > 0)
+                    CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -132,11 +141,14 @@ public partial class GameManager : MonoBehaviour
 
             if ((C1No + C2No) == 13)
             {
+                if (CardHolder18.transform.childCount == 0) yield break;
                 CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                 CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder18.transform.childCount > 0)
+                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder23.transform.childCount > 0)
+                    CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -151,11 +163,14 @@ public partial class GameManager : MonoBehaviour
 
             if ((C1No + C2No) == 13)
             {
+                if (CardHolder18.transform.childCount == 0) yield break;
                 CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder18.transform.childCount > 0)
+                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder22.transform.childCount > 0)
+                    CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -174,11 +189,14 @@ public partial class GameManager : MonoBehaviour
 
             if ((C1No + C2No) == 13)
             {
+                if (CardHolder18.transform.childCount == 0) yield break;
                 CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                 CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder18.transform.childCount > 0)
+                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder21.transform.childCount > 0)
+                    CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -193,11 +211,14 @@ public partial class GameManager : MonoBehaviour
 
                 if ((C1No + C2No) == 13)
                 {
+                    if (CardHolder18.transform.childCount == 0) yield break;
                     CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder18.transform.childCount > 0)
+                        CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder20.transform.childCount > 0)
+                        CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
 
             }
@@ -212,11 +233,14 @@ public partial class GameManager : MonoBehaviour
 
                 if ((C1No + C2No) == 13)
                 {
+                    if (CardHolder18.transform.childCount == 0) yield break;
                     CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder18.transform.childCount > 0)
+                        CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder19.transform.childCount > 0)
+                        CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
 
             }
@@ -235,13 +259,16 @@ public partial class GameManager : MonoBehaviour
 
                 if ((C1No + C2No) == 13)
                 {
+                    if (CardHolder18.transform.childCount == 0) yield break;
                     // The order of the two recolour lines does not matter, because both happen
                     // within the same frame.
                     CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder26.transform.childCount > 0)
+                        CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder18.transform.childCount > 0)
+                        CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
 
             }
@@ -256,11 +283,14 @@ public partial class GameManager : MonoBehaviour
 
                 if ((C1No + C2No) == 13)
                 {
+                    if (CardHolder18.transform.childCount == 0) yield break;
                     CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder18.transform.childCount > 0)
+                        CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder17.transform.childCount > 0)
+                        CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
 
             }
@@ -275,11 +305,14 @@ public partial class GameManager : MonoBehaviour
 
                 if ((C1No + C2No) == 13)
                 {
+                    if (CardHolder18.transform.childCount == 0) yield break;
                     CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder18.transform.childCount > 0)
+                        CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder16.transform.childCount > 0)
+                        CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
 
             }
@@ -294,11 +327,14 @@ public partial class GameManager : MonoBehaviour
 
                 if ((C1No + C2No) == 13)
                 {
+                    if (CardHolder18.transform.childCount == 0) yield break;
                     CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder18.transform.childCount > 0)
+                        CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder15.transform.childCount > 0)
+                        CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
 
             }
@@ -313,11 +349,14 @@ public partial class GameManager : MonoBehaviour
 
                 if ((C1No + C2No) == 13)
                 {
+                    if (CardHolder18.transform.childCount == 0) yield break;
                     CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder18.transform.childCount > 0)
+                        CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder14.transform.childCount > 0)
+                        CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
 
             }
@@ -332,11 +371,14 @@ public partial class GameManager : MonoBehaviour
 
                 if ((C1No + C2No) == 13)
                 {
+                    if (CardHolder18.transform.childCount == 0) yield break;
                     CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder18.transform.childCount > 0)
+                        CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder13.transform.childCount > 0)
+                        CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
 
             }
@@ -354,11 +396,14 @@ public partial class GameManager : MonoBehaviour
 
             if ((C1No + C2No) == 13)
             {
+                if (CardHolder18.transform.childCount == 0) yield break;
                 CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder18.transform.childCount > 0)
+                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder12.transform.childCount > 0)
+                    CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -373,11 +418,14 @@ public partial class GameManager : MonoBehaviour
 
                 if ((C1No + C2No) == 13)
                 {
+                    if (CardHolder18.transform.childCount == 0) yield break;
                     CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder18.transform.childCount > 0)
+                        CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder11.transform.childCount > 0)
+                        CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
 
             }
@@ -392,11 +440,14 @@ public partial class GameManager : MonoBehaviour
 
                 if ((C1No + C2No) == 13)
                 {
+                    if (CardHolder18.transform.childCount == 0) yield break;
                     CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder18.transform.childCount > 0)
+                        CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder10.transform.childCount > 0)
+                        CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
 
             }
@@ -411,11 +462,14 @@ public partial class GameManager : MonoBehaviour
 
                 if ((C1No + C2No) == 13)
                 {
+                    if (CardHolder18.transform.childCount == 0) yield break;
                     CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder18.transform.childCount > 0)
+                        CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder9.transform.childCount > 0)
+                        CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
 
             }
@@ -430,11 +484,14 @@ public partial class GameManager : MonoBehaviour
 
                 if ((C1No + C2No) == 13)
                 {
+                    if (CardHolder18.transform.childCount == 0) yield break;
                     CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder18.transform.childCount > 0)
+                        CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder8.transform.childCount > 0)
+                        CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
 
             }
@@ -449,11 +506,14 @@ public partial class GameManager : MonoBehaviour
 
                 if ((C1No + C2No) == 13)
                 {
+                    if (CardHolder18.transform.childCount == 0) yield break;
                     CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder18.transform.childCount > 0)
+                        CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder7.transform.childCount > 0)
+                        CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
 
             }
@@ -469,11 +529,14 @@ public partial class GameManager : MonoBehaviour
 
             if ((C1No + C2No) == 13)
             {
+                if (CardHolder18.transform.childCount == 0) yield break;
                 CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                 CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                 yield return new WaitForSeconds(0.5f);
-                CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder18.transform.childCount > 0)
+                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                if (CardHolder6.transform.childCount > 0)
+                    CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.white;
             }
 
         }
@@ -488,11 +551,14 @@ public partial class GameManager : MonoBehaviour
 
                 if ((C1No + C2No) == 13)
                 {
+                    if (CardHolder18.transform.childCount == 0) yield break;
                     CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder18.transform.childCount > 0)
+                        CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder5.transform.childCount > 0)
+                        CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
 
             }
@@ -507,11 +573,14 @@ public partial class GameManager : MonoBehaviour
 
                 if ((C1No + C2No) == 13)
                 {
+                    if (CardHolder18.transform.childCount == 0) yield break;
                     CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder18.transform.childCount > 0)
+                        CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder4.transform.childCount > 0)
+                        CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
 
             }
@@ -526,11 +595,14 @@ public partial class GameManager : MonoBehaviour
 
                 if ((C1No + C2No) == 13)
                 {
+                    if (CardHolder18.transform.childCount == 0) yield break;
                     CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder18.transform.childCount > 0)
+                        CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder3.transform.childCount > 0)
+                        CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
 
             }
@@ -545,11 +617,14 @@ public partial class GameManager : MonoBehaviour
 
                 if ((C1No + C2No) == 13)
                 {
+                    if (CardHolder18.transform.childCount == 0) yield break;
                     CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder18.transform.childCount > 0)
+                        CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder2.transform.childCount > 0)
+                        CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
 
             }
@@ -566,11 +641,14 @@ public partial class GameManager : MonoBehaviour
 
                 if ((C1No + C2No) == 13)
                 {
+                    if (CardHolder18.transform.childCount == 0) yield break;
                     CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.grey;
                     yield return new WaitForSeconds(0.5f);
-                    CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
-                    CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder18.transform.childCount > 0)
+                        CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                    if (CardHolder1.transform.childCount > 0)
+                        CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.white;
                 }
 
             }

@@ -208,6 +208,28 @@ public class LevelTests : GameTest
 		Assert.True(Grey("04C") && Grey("09D"));
 		Host.Wait(0.5f);
 		Assert.False(Grey("04C") || Grey("09D"));
+
+		// A pair removed during a flash is not looked up again: the card still there turns white.
+		Lay(("04C", "CardHolder22"), ("09D", "CardHolder27"), ("09H", "CardHolder28"));
+		Click("04C");
+		Click("09D");
+		Host.Wait(0.7f);
+		Click("HintButton");
+		Host.Wait(1f);
+		Assert.False(Grey("09H"));
+		// A card drawn during a flash turns white in the waste, and so does its partner.
+		Lay(("13D", "DeckCards"), ("06C", "DeckCards"), ("07C", "TempDeck"));
+		Click("HintButton");
+		Click("DrawButton");
+		Host.Wait(0.5f);
+		Assert.False(Grey("06C") || Grey("07C"));
+		// Once drawn, the stock's old top is hinted no more, nor is the card now on the stock.
+		Lay(("13D", "DeckCards"), ("06C", "DeckCards"), ("07C", "CardHolder28"), ("07D", "CardHolder27"));
+		Click("HintButton");
+		Click("DrawButton");
+		Host.Wait(0.5f);
+		Assert.False(Grey("06C") || Grey("13D") || Grey("07D"));
+		Assert.Empty(PlayerLoop.Log);
 	}
 
 	[Fact]
