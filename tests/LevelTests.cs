@@ -223,12 +223,12 @@ public class LevelTests : GameTest
 		Click("DrawButton");
 		Host.Wait(0.5f);
 		Assert.False(Grey("06C") || Grey("07C"));
-		// Once drawn, the stock's old top is hinted no more, nor is the card now on the stock.
-		Lay(("13D", "DeckCards"), ("06C", "DeckCards"), ("07C", "CardHolder28"), ("07D", "CardHolder27"));
+		// Once a draw changes the pile tops, their old tops are hinted no more, nor are the new.
+		Lay(("13D", "DeckCards"), ("06C", "DeckCards"), ("06H", "TempDeck"), ("07C", "CardHolder28"), ("07D", "CardHolder27"));
 		Click("HintButton");
 		Click("DrawButton");
 		Host.Wait(0.5f);
-		Assert.False(Grey("06C") || Grey("13D") || Grey("07D"));
+		Assert.False(Grey("06C") || Grey("06H") || Grey("13D") || Grey("07D"));
 		Assert.Empty(PlayerLoop.Log);
 	}
 
