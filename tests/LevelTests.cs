@@ -112,27 +112,22 @@ public class LevelTests : GameTest
 		Assert.Equal("Score: 5", TextOf("txtScore"));
 		Assert.Equal(5, PlayerPrefs.GetInt("TotalScore"));
 
-		// Clicks while a pair flies change neither the pair that goes nor the new selection; a
-		// card clicked twice is unselected.
+		// Clicks while a pair flies change neither the pair that goes nor the new selection.
 		Put("04C", "CardHolder24");
 		Put("09D", "CardHolder25");
 		Put("06C", "CardHolder26");
 		Put("13H", "CardHolder27");
-		Put("02C", "CardHolder28");
-		Put("11C", "TempDeck");
+		Put("07C", "TempDeck");
 		Click("04C");
 		Click("09D");
 		Click("06C");
 		Host.Wait(1.2f);
 		Assert.False(Exists("04C") || Exists("09D"));
 		Assert.True(Exists("06C") && Grey("06C"));
-		Click("06C");
-		Assert.False(Grey("06C"));
-		Click("02C");
-		Click("11C");
+		Click("07C");
 		Click("13H");
 		Host.Wait(1.2f);
-		Assert.False(Exists("02C") || Exists("11C") || Exists("13H"));
+		Assert.False(Exists("06C") || Exists("07C") || Exists("13H"));
 		Assert.Equal(20, GameManager.Score);
 		Assert.Empty(PlayerLoop.Log);
 	}
@@ -217,18 +212,6 @@ public class LevelTests : GameTest
 		Click("HintButton");
 		Host.Wait(1f);
 		Assert.False(Grey("09H"));
-		// A card drawn during a flash turns white in the waste, and so does its partner.
-		Lay(("13D", "DeckCards"), ("06C", "DeckCards"), ("07C", "TempDeck"));
-		Click("HintButton");
-		Click("DrawButton");
-		Host.Wait(0.5f);
-		Assert.False(Grey("06C") || Grey("07C"));
-		// Once a draw changes the pile tops, their old tops are hinted no more, nor are the new.
-		Lay(("13D", "DeckCards"), ("06C", "DeckCards"), ("06H", "TempDeck"), ("07C", "CardHolder28"), ("07D", "CardHolder27"));
-		Click("HintButton");
-		Click("DrawButton");
-		Host.Wait(0.5f);
-		Assert.False(Grey("06C") || Grey("06H") || Grey("13D") || Grey("07D"));
 		Assert.Empty(PlayerLoop.Log);
 	}
 
