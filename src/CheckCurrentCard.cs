@@ -25,56 +25,56 @@ public class CheckCurrentCard : MonoBehaviour
     #region Cards Holders and Locks
     void Start()
     {
-        CardHolder1 = GameObject.Find("CardHolder1") as GameObject;
-        CardHolder2 = GameObject.Find("CardHolder2") as GameObject;
-        CardHolder3 = GameObject.Find("CardHolder3") as GameObject;
-        CardHolder4 = GameObject.Find("CardHolder4") as GameObject;
-        CardHolder5 = GameObject.Find("CardHolder5") as GameObject;
-        CardHolder6 = GameObject.Find("CardHolder6") as GameObject;
-        CardHolder7 = GameObject.Find("CardHolder7") as GameObject;
-        CardHolder8 = GameObject.Find("CardHolder8") as GameObject;
-        CardHolder9 = GameObject.Find("CardHolder9") as GameObject;
-        CardHolder10 = GameObject.Find("CardHolder10") as GameObject;
-        CardHolder11 = GameObject.Find("CardHolder11") as GameObject;
-        CardHolder12 = GameObject.Find("CardHolder12") as GameObject;
-        CardHolder13 = GameObject.Find("CardHolder13") as GameObject;
-        CardHolder14 = GameObject.Find("CardHolder14") as GameObject;
-        CardHolder15 = GameObject.Find("CardHolder15") as GameObject;
-        CardHolder16 = GameObject.Find("CardHolder16") as GameObject;
-        CardHolder17 = GameObject.Find("CardHolder17") as GameObject;
-        CardHolder18 = GameObject.Find("CardHolder18") as GameObject;
-        CardHolder19 = GameObject.Find("CardHolder19") as GameObject;
-        CardHolder20 = GameObject.Find("CardHolder20") as GameObject;
-        CardHolder21 = GameObject.Find("CardHolder21") as GameObject;
-        CardHolder22 = GameObject.Find("CardHolder22") as GameObject;
-        CardHolder23 = GameObject.Find("CardHolder23") as GameObject;
-        CardHolder24 = GameObject.Find("CardHolder24") as GameObject;
-        CardHolder25 = GameObject.Find("CardHolder25") as GameObject;
-        CardHolder26 = GameObject.Find("CardHolder26") as GameObject;
-        CardHolder27 = GameObject.Find("CardHolder27") as GameObject;
-        CardHolder28 = GameObject.Find("CardHolder28") as GameObject;
+        CardHolder1 = GameObject.Find("CardHolder1");
+        CardHolder2 = GameObject.Find("CardHolder2");
+        CardHolder3 = GameObject.Find("CardHolder3");
+        CardHolder4 = GameObject.Find("CardHolder4");
+        CardHolder5 = GameObject.Find("CardHolder5");
+        CardHolder6 = GameObject.Find("CardHolder6");
+        CardHolder7 = GameObject.Find("CardHolder7");
+        CardHolder8 = GameObject.Find("CardHolder8");
+        CardHolder9 = GameObject.Find("CardHolder9");
+        CardHolder10 = GameObject.Find("CardHolder10");
+        CardHolder11 = GameObject.Find("CardHolder11");
+        CardHolder12 = GameObject.Find("CardHolder12");
+        CardHolder13 = GameObject.Find("CardHolder13");
+        CardHolder14 = GameObject.Find("CardHolder14");
+        CardHolder15 = GameObject.Find("CardHolder15");
+        CardHolder16 = GameObject.Find("CardHolder16");
+        CardHolder17 = GameObject.Find("CardHolder17");
+        CardHolder18 = GameObject.Find("CardHolder18");
+        CardHolder19 = GameObject.Find("CardHolder19");
+        CardHolder20 = GameObject.Find("CardHolder20");
+        CardHolder21 = GameObject.Find("CardHolder21");
+        CardHolder22 = GameObject.Find("CardHolder22");
+        CardHolder23 = GameObject.Find("CardHolder23");
+        CardHolder24 = GameObject.Find("CardHolder24");
+        CardHolder25 = GameObject.Find("CardHolder25");
+        CardHolder26 = GameObject.Find("CardHolder26");
+        CardHolder27 = GameObject.Find("CardHolder27");
+        CardHolder28 = GameObject.Find("CardHolder28");
 
-        CardLock1 = GameObject.Find("CardHolder1Lock") as GameObject;
-        CardLock2 = GameObject.Find("CardHolder2Lock") as GameObject;
-        CardLock3 = GameObject.Find("CardHolder3Lock") as GameObject;
-        CardLock4 = GameObject.Find("CardHolder4Lock") as GameObject;
-        CardLock5 = GameObject.Find("CardHolder5Lock") as GameObject;
-        CardLock6 = GameObject.Find("CardHolder6Lock") as GameObject;
-        CardLock7 = GameObject.Find("CardHolder7Lock") as GameObject;
-        CardLock8 = GameObject.Find("CardHolder8Lock") as GameObject;
-        CardLock9 = GameObject.Find("CardHolder9Lock") as GameObject;
-        CardLock10 = GameObject.Find("CardHolder10Lock") as GameObject;
-        CardLock11 = GameObject.Find("CardHolder11Lock") as GameObject;
-        CardLock12 = GameObject.Find("CardHolder12Lock") as GameObject;
-        CardLock13 = GameObject.Find("CardHolder13Lock") as GameObject;
-        CardLock14 = GameObject.Find("CardHolder14Lock") as GameObject;
-        CardLock15 = GameObject.Find("CardHolder15Lock") as GameObject;
-        CardLock16 = GameObject.Find("CardHolder16Lock") as GameObject;
-        CardLock17 = GameObject.Find("CardHolder17Lock") as GameObject;
-        CardLock18 = GameObject.Find("CardHolder18Lock") as GameObject;
-        CardLock19 = GameObject.Find("CardHolder19Lock") as GameObject;
-        CardLock20 = GameObject.Find("CardHolder20Lock") as GameObject;
-        CardLock21 = GameObject.Find("CardHolder21Lock") as GameObject;
+        CardLock1 = GameObject.Find("CardHolder1Lock");
+        CardLock2 = GameObject.Find("CardHolder2Lock");
+        CardLock3 = GameObject.Find("CardHolder3Lock");
+        CardLock4 = GameObject.Find("CardHolder4Lock");
+        CardLock5 = GameObject.Find("CardHolder5Lock");
+        CardLock6 = GameObject.Find("CardHolder6Lock");
+        CardLock7 = GameObject.Find("CardHolder7Lock");
+        CardLock8 = GameObject.Find("CardHolder8Lock");
+        CardLock9 = GameObject.Find("CardHolder9Lock");
+        CardLock10 = GameObject.Find("CardHolder10Lock");
+        CardLock11 = GameObject.Find("CardHolder11Lock");
+        CardLock12 = GameObject.Find("CardHolder12Lock");
+        CardLock13 = GameObject.Find("CardHolder13Lock");
+        CardLock14 = GameObject.Find("CardHolder14Lock");
+        CardLock15 = GameObject.Find("CardHolder15Lock");
+        CardLock16 = GameObject.Find("CardHolder16Lock");
+        CardLock17 = GameObject.Find("CardHolder17Lock");
+        CardLock18 = GameObject.Find("CardHolder18Lock");
+        CardLock19 = GameObject.Find("CardHolder19Lock");
+        CardLock20 = GameObject.Find("CardHolder20Lock");
+        CardLock21 = GameObject.Find("CardHolder21Lock");
     }
     #endregion
     #region Rotate
@@ -244,11 +244,11 @@ public class CheckCurrentCard : MonoBehaviour
         yield return new WaitForSeconds(.8f);
         // Same holder check as for a pair: the king's slot is hidden only when its parent is a
         // "CardHolder" object.
-        if(transform.gameObject.transform.parent.name[4] == 'H')
+        if(transform.parent.name[4] == 'H')
         {
-            transform.gameObject.transform.parent.gameObject.SetActive(false);
+            transform.parent.gameObject.SetActive(false);
         }
-        Destroy(transform.gameObject);
+        Destroy(gameObject);
         rotateking = false;
         GameManager.flagTime = true;
         GameManager.Score += 5;

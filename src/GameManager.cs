@@ -438,7 +438,7 @@ public partial class GameManager : MonoBehaviour {
 		if (flagTime == true) {
 			// Timer accumulates real frame time in seconds. "f0" rounds it for display, so 12.6
 			// seconds shows as "Time: 13".
-			Timer += 1 * Time.deltaTime;
+			Timer += Time.deltaTime;
 			TextTimer.GetComponent<Text> ().text = "Time: " + Timer.ToString ("f0");
 		}
 		

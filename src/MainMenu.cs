@@ -10,8 +10,6 @@ public class MainMenu : MonoBehaviour
 	public	GameObject VolumeSlider;
 	public	GameObject BackgroundPanel;
 
-	int i;
-
 	void Start()
 	{
 		// GetFloat returns 0 when no volume has been saved yet, so a first launch starts silent
