@@ -8,12 +8,12 @@ public partial class GameManager : MonoBehaviour
    
 
     /// <summary>
-    /// Coroutine hint for the draw-pile card in CardHolder1. It must be run through StartCoroutine,
-    /// because calling it directly only builds the iterator and runs none of the body. The table
-    /// holders are tested in a fixed order: 27, 28, 25, 24 down to 2, then 26. Each match pauses
-    /// the routine for half a second before the next holder is tested. Several matches therefore
-    /// flash one after another rather than together, and the hint lasts 0.5 s times the number of
-    /// matches, so three matches take 1.5 s.
+    /// Coroutine hint for the card in CardHolder1, the top of the pyramid. It must be run through
+    /// StartCoroutine, because calling it directly only builds the iterator and runs none of the
+    /// body. The table holders are tested in a fixed order: 27, 28, 25, 24 down to 2, then 26.
+    /// Each match pauses the routine for half a second before the next holder is tested. Several
+    /// matches therefore flash one after another rather than together, and the hint lasts 0.5 s
+    /// times the number of matches, so three matches take 1.5 s.
     /// </summary>
     IEnumerator HintDeckCard1()
     {
@@ -32,7 +32,7 @@ public partial class GameManager : MonoBehaviour
 
         // Empty holders are skipped. Only child 0 of a holder is read, so cards lying under it are
         // never considered. Holders 27, 28 and 25 to 22 have no lock check and are tested whenever
-        // they hold a card. Each table card name has the same two-character rule as the draw card.
+        // they hold a card. Each table card name has the same two-character rule as this card.
         if (CardHolder27.transform.childCount > 0)
         {
             string C2N1 = CardHolder27.transform.GetChild(0).name[0].ToString();
@@ -40,8 +40,8 @@ public partial class GameManager : MonoBehaviour
             string C2Number = C2N1 + C2N2;
             int C2No = int.Parse(C2Number);
 
-            // A pair must sum to exactly 13. A draw card starting "06" and a table card starting
-            // "07" give 6 + 7 = 13 and are hinted, while 6 + 6 = 12 is not. The draw card can be
+            // A pair must sum to exactly 13. A CardHolder1 card starting "06" and a table card
+            // starting "07" give 6 + 7 = 13 and are hinted, while 6 + 6 = 12 is not. That card can be
             // greyed several times in one run, once for each matching holder.
             if (C1No + C2No == 13)
             {
@@ -166,7 +166,7 @@ public partial class GameManager : MonoBehaviour
 
         // From here down to holder 2, a holder is tested only while its own numbered CardLock
         // object is inactive. An active lock means the card gets no hint, even when its value
-        // would make 13 with the draw card.
+        // would make 13 with the CardHolder1 card.
         if (CardHolder21.transform.childCount > 0 && CardLock21.active==false  )
         {
 

@@ -436,8 +436,8 @@ public partial class GameManager : MonoBehaviour {
 		
 		//checking for timer flag, elapsing timer and displaying text
 		if (flagTime == true) {
-			// Timer accumulates real frame time in seconds. "f0" rounds it for display, so 12.6
-			// seconds shows as "Time: 13".
+			// Timer accumulates the scaled frame time in seconds. "f0" rounds it for display, so
+			// 12.6 seconds shows as "Time: 13".
 			Timer += Time.deltaTime;
 			TextTimer.GetComponent<Text> ().text = "Time: " + Timer.ToString ("f0");
 		}
