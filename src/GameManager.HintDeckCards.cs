@@ -74,7 +74,7 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
-				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
+				if (!IsTopCard (CardsDeck, DeckCard)) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder27.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
@@ -95,7 +95,7 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
-				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
+				if (!IsTopCard (CardsDeck, DeckCard)) yield break;
                     
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder26.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
@@ -115,7 +115,7 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
-				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
+				if (!IsTopCard (CardsDeck, DeckCard)) yield break;
                     
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder25.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
@@ -134,7 +134,7 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
-				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
+				if (!IsTopCard (CardsDeck, DeckCard)) yield break;
                     
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder24.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
@@ -153,7 +153,7 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
-				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
+				if (!IsTopCard (CardsDeck, DeckCard)) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder23.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
@@ -171,7 +171,7 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
-				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
+				if (!IsTopCard (CardsDeck, DeckCard)) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder22.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
@@ -192,7 +192,7 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
-				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
+				if (!IsTopCard (CardsDeck, DeckCard)) yield break;
                     
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder21.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
@@ -210,7 +210,7 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
-				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
+				if (!IsTopCard (CardsDeck, DeckCard)) yield break;
                     
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder20.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
@@ -229,7 +229,7 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
-				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
+				if (!IsTopCard (CardsDeck, DeckCard)) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder19.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
@@ -247,7 +247,7 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
-				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
+				if (!IsTopCard (CardsDeck, DeckCard)) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder18.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
@@ -265,7 +265,7 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
-				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
+				if (!IsTopCard (CardsDeck, DeckCard)) yield break;
                     
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder17.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
@@ -286,7 +286,7 @@ public partial class GameManager : MonoBehaviour {
 			// The sum check and the highlight steps are the same as in every other holder block;
 			// only the holder and its lock differ.
 			if (C1No + C2No == 13) {
-				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
+				if (!IsTopCard (CardsDeck, DeckCard)) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder16.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
@@ -304,7 +304,7 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
-				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
+				if (!IsTopCard (CardsDeck, DeckCard)) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder15.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
@@ -322,7 +322,7 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
-				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
+				if (!IsTopCard (CardsDeck, DeckCard)) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder14.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
@@ -340,7 +340,7 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
-				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
+				if (!IsTopCard (CardsDeck, DeckCard)) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder13.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
@@ -357,7 +357,7 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
-				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
+				if (!IsTopCard (CardsDeck, DeckCard)) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder12.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
@@ -374,7 +374,7 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
-				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
+				if (!IsTopCard (CardsDeck, DeckCard)) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder11.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
@@ -391,7 +391,7 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
-				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
+				if (!IsTopCard (CardsDeck, DeckCard)) yield break;
                 
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder10.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
@@ -409,7 +409,7 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
-				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
+				if (!IsTopCard (CardsDeck, DeckCard)) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder9.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
@@ -427,7 +427,7 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
-				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
+				if (!IsTopCard (CardsDeck, DeckCard)) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder8.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
@@ -444,7 +444,7 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
-				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
+				if (!IsTopCard (CardsDeck, DeckCard)) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder7.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
@@ -461,7 +461,7 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
-				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
+				if (!IsTopCard (CardsDeck, DeckCard)) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder6.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
@@ -478,7 +478,7 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
-				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
+				if (!IsTopCard (CardsDeck, DeckCard)) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder5.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
@@ -496,7 +496,7 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
-				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
+				if (!IsTopCard (CardsDeck, DeckCard)) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder4.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
@@ -514,7 +514,7 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
-				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
+				if (!IsTopCard (CardsDeck, DeckCard)) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder3.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
@@ -531,7 +531,7 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
-				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
+				if (!IsTopCard (CardsDeck, DeckCard)) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder2.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);
@@ -551,7 +551,7 @@ public partial class GameManager : MonoBehaviour {
 			int C2No = int.Parse (C2Number);
 
 			if (C1No + C2No == 13) {
-				if (CardsDeck.transform.childCount == 0 || CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject != DeckCard) yield break;
+				if (!IsTopCard (CardsDeck, DeckCard)) yield break;
 				CardsDeck.transform.GetChild (CardsDeck.transform.childCount - 1).gameObject.GetComponent<Image> ().color = Color.gray;
 				CardHolder1.transform.GetChild (0).gameObject.GetComponent<Image> ().color = Color.gray;
 				yield return new WaitForSeconds (0.5f);

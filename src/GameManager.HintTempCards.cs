@@ -90,7 +90,7 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
-                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
+                if (!IsTopCard(TempDeck, TempCard)) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder27.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
@@ -118,7 +118,7 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
-                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
+                if (!IsTopCard(TempDeck, TempCard)) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder26.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
@@ -146,7 +146,7 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
-                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
+                if (!IsTopCard(TempDeck, TempCard)) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder25.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
@@ -173,7 +173,7 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
-                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
+                if (!IsTopCard(TempDeck, TempCard)) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder24.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
@@ -200,7 +200,7 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
-                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
+                if (!IsTopCard(TempDeck, TempCard)) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder23.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
@@ -228,7 +228,7 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
-                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
+                if (!IsTopCard(TempDeck, TempCard)) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder22.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
@@ -257,7 +257,7 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
-                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
+                if (!IsTopCard(TempDeck, TempCard)) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder21.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
@@ -287,7 +287,7 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
-                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
+                if (!IsTopCard(TempDeck, TempCard)) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder20.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
@@ -314,7 +314,7 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
-                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
+                if (!IsTopCard(TempDeck, TempCard)) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder19.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
@@ -341,7 +341,7 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
-                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
+                if (!IsTopCard(TempDeck, TempCard)) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder18.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
@@ -368,7 +368,7 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
-                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
+                if (!IsTopCard(TempDeck, TempCard)) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder17.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
@@ -395,7 +395,7 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
-                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
+                if (!IsTopCard(TempDeck, TempCard)) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder16.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
@@ -422,7 +422,7 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
-                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
+                if (!IsTopCard(TempDeck, TempCard)) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder15.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
@@ -449,7 +449,7 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
-                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
+                if (!IsTopCard(TempDeck, TempCard)) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder14.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
@@ -476,7 +476,7 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
-                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
+                if (!IsTopCard(TempDeck, TempCard)) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder13.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
@@ -504,7 +504,7 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
-                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
+                if (!IsTopCard(TempDeck, TempCard)) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder12.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
@@ -531,7 +531,7 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
-                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
+                if (!IsTopCard(TempDeck, TempCard)) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder11.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
@@ -559,7 +559,7 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
-                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
+                if (!IsTopCard(TempDeck, TempCard)) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder10.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
@@ -586,7 +586,7 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
-                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
+                if (!IsTopCard(TempDeck, TempCard)) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder9.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
@@ -613,7 +613,7 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
-                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
+                if (!IsTopCard(TempDeck, TempCard)) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder8.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
@@ -641,7 +641,7 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
-                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
+                if (!IsTopCard(TempDeck, TempCard)) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder7.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
@@ -668,7 +668,7 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
-                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
+                if (!IsTopCard(TempDeck, TempCard)) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder6.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
@@ -695,7 +695,7 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
-                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
+                if (!IsTopCard(TempDeck, TempCard)) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder5.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
@@ -722,7 +722,7 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
-                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
+                if (!IsTopCard(TempDeck, TempCard)) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder4.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
@@ -750,7 +750,7 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
-                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
+                if (!IsTopCard(TempDeck, TempCard)) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder3.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
@@ -779,7 +779,7 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
-                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
+                if (!IsTopCard(TempDeck, TempCard)) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder2.transform.GetChild(0).GetComponent<Image>().color = Color.gray;
@@ -809,7 +809,7 @@ public partial class GameManager : MonoBehaviour
 
             if ( C1No + C2No == 13 )
             {
-                if (TempDeck.transform.childCount == 0 || TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).gameObject != TempCard) yield break;
+                if (!IsTopCard(TempDeck, TempCard)) yield break;
 
                 TempDeck.transform.GetChild(TempDeck.transform.childCount - 1).GetComponent<Image>().color = Color.gray;
                 CardHolder1.transform.GetChild(0).GetComponent<Image>().color = Color.gray;

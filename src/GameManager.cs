@@ -818,8 +818,8 @@ public partial class GameManager : MonoBehaviour {
 			//keeps both cards, since a draw or a pair during the wait moves or removes them
 			GameObject DeckCard=CardsDeck.transform.GetChild(CardsDeck.transform.childCount-1).gameObject;
 			GameObject TempCard=TempDeck.transform.GetChild(TempDeck.transform.childCount-1).gameObject;
-			CardsDeck.transform.GetChild(CardsDeck.transform.childCount-1).GetComponent<Image>().color=Color.gray;
-			TempDeck.transform.GetChild(TempDeck.transform.childCount-1).GetComponent<Image>().color=Color.gray;
+			DeckCard.GetComponent<Image>().color=Color.gray;
+			TempCard.GetComponent<Image>().color=Color.gray;
 			// Both cards stay gray for half a second and are then set back to white, wherever they
 			// are by then; a removed card is skipped.
 			// WaitForSeconds uses scaled time, so while timeScale is 0 the blink holds until time
@@ -830,5 +830,10 @@ public partial class GameManager : MonoBehaviour {
 			if(TempCard!=null)
 				TempCard.GetComponent<Image>().color=Color.white;
 		}
+	}
+
+	//true while the card is still the top card of the pile; the deck and temp hints stop once it is not
+	bool IsTopCard(GameObject Pile, GameObject Card){
+		return Pile.transform.childCount > 0 && Pile.transform.GetChild (Pile.transform.childCount - 1).gameObject == Card;
 	}
 }
